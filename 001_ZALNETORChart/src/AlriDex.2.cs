@@ -1,0 +1,233 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Design;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.Drawing.Printing;
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// Renderer for Column Type.
+	/// </summary>
+	internal class ColumnRenderer : BaseRenderer
+	{
+		/// <summary>
+		/// Make drawing on graph.
+		/// </summary>
+		/// <param name="series">Series to render.</param>
+		/// <param name="g">Graphics to draw on.</param>
+		internal static void Render(ArrayList series, Graphics3D g)
+		{
+			int seriesIndex = 0;
+			foreach(Series s in series)
+			{
+				BaseRenderer.RenderSeries(s, g);
+				int minPixelWidth = Convert.ToInt32(s.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth));
+				int maxPixelWidth = Convert.ToInt32(s.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth));
+				float relativeOnOneX = (float)Convert.ToDouble(s.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth));
+				float widthOnX = 0;
+				float onePointWidth = s.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativeOnOneX;
+				bool sideBySide = Convert.ToBoolean(s.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing));
+				float sliderSideBySide = 0;
+				if(sideBySide)
+				{
+					widthOnX = s.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativeOnOneX / series.Count;
+					sliderSideBySide = seriesIndex * widthOnX;
+				}
+				else
+				{
+					widthOnX = s.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativeOnOneX;
+				}
+				if(minPixelWidth > 0 || maxPixelWidth > 0)
+				{
+					widthOnX = GetCorrectWidth(widthOnX, minPixelWidth, maxPixelWidth);
+				}
+				for(int pointIndex = 0; pointIndex < s.ChartPoints.Count; pointIndex++)
+				{		
+					ChartPoint point = (ChartPoint)s.ChartPoints[pointIndex];
+					PointF absCoordinates = PointF.Empty;
+					absCoordinates = BaseRenderer.GetAbsoluteCoordinates(point, s);
+					if(!absCoordinates.IsEmpty)
+					{
+						float halfWidth = onePointWidth / 2;
+						PointF absolute0Coordinates = BaseRenderer.GetAbsoluteCoordinates(point.XValue, 0, s);
+						RectangleF rectangle;
+						if(point.YValues[0] > 0 || (point.Empty && s.EmptyPointType == EmptyChartPointType.Average))
+						{
+							rectangle = new RectangleF(absCoordinates.X - halfWidth + sliderSideBySide, absCoordinates.Y, widthOnX, Math.Abs(absolute0Coordinates.Y - absCoordinates.Y));
+						}
+						else
+						{
+							rectangle = new RectangleF(absCoordinates.X - halfWidth + sliderSideBySide, absolute0Coordinates.Y, widthOnX, Math.Abs(absCoordinates.Y - absolute0Coordinates.Y));
+						}
+
+						if(s.ShadowStyleInner.IsVisible)
+						{
+							using(Brush shadow = new SolidBrush(s.ShadowStyleInner.OpacityColor))
+							{
+								RectangleF rectangleShadow = new RectangleF(rectangle.X + s.ShadowStyleInner.Indent, rectangle.Y + s.ShadowStyleInner.Indent, rectangle.Width, rectangle.Height);
+								g.FillRectangle(shadow, rectangleShadow);
+							}
+						}
+						using(Brush brush = point.Empty ? s.GetEmptyBrush() : new SolidBrush(s.Color))
+						{
+							g.FillRectangle(brush, rectangle);
+						}
+						using(Pen pen = point.Empty ? point.GetEmptyPen() : s.GetPen())
+						{
+							g.DrawRectangle(pen, rectangle);
+						}
+					}
+				}
+				seriesIndex++;
+			}
+		}
+
+		/// <summary>
+		/// Get correct width, using Max and Min values. If width is bigger then maximum returns max, if is less then minimum returns min, else source.
+		/// </summary>
+		/// <param name="width">Source width.</param>
+		/// <param name="minWidth">Minimum allowed width.</param>
+		/// <param name="maxWidth">Maximum allowed width.</param>
+		internal static float GetCorrectWidth(float width, float minWidth, float maxWidth)
+		{
+			if(width > maxWidth)
+			{
+				if(maxWidth != 0)
+					return maxWidth;
+				else
+					return width;
+			}
+			else
+			{
+				if(width < minWidth)
+					return minWidth;
+				else
+					return width;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Drop-down editor for opacity values.
+	/// </summary>
+	internal class OpacityEditor : UITypeEditor
+	{
+		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+		{
+			return UITypeEditorEditStyle.DropDown;
+		}
+
+		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+		{
+			IWindowsFormsEditorService edSvc = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+			OpacityEditorControl ctl = new OpacityEditorControl((double)value, edSvc);
+			edSvc.DropDownControl(ctl);
+			return ctl.Value;
+		}
+	}
+
+	/// <summary>
+	/// Prints the chart snapshot.
+	/// </summary>
+	public sealed class Printer: IDisposable
+	{	
+		#region Members
+
+		private ZALNETORChart m_charts;
+		private PrintDocument document;
+
+		#endregion
+
+		#region Properties
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
+		public PrintDocument Document
+		{
+			get
+			{
+				if(document == null)
+				{
+					this.document = new PrintDocument();
+					document.PrintPage += new PrintPageEventHandler(this.document_PrintPage);
+				}
+				return document;
+			}
+		}
+		#endregion
+
+		#region Constructor
+
+		internal Printer(ZALNETORChart chart)
+		{
+			m_charts = chart;
+		}
+		#endregion
+
+		#region IDisposable Members
+		public void Dispose()
+		{
+			if(document != null)
+				document.Dispose();
+		}
+		#endregion
+
+		#region public Methods
+
+		public void PageSetup()
+		{
+			int numberOfPrinters = 0;
+			PageSetupDialog pageSetupDialog = new PageSetupDialog();
+			pageSetupDialog.Document = this.Document;
+			numberOfPrinters = PrinterSettings.InstalledPrinters.Count;
+			if(numberOfPrinters != 0)
+				pageSetupDialog.ShowDialog();
+			else
+				MessageBox.Show("There is no printer installed !!!", "ERROR!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+		
+		public void Print(bool isPrintDialogDisplayed)
+		{
+			int numberOfPrinters = 0;
+			if(isPrintDialogDisplayed)
+			{	
+				PrintDialog printDialog = new PrintDialog();
+				printDialog.Document = this.Document;
+				DialogResult result = printDialog.ShowDialog();
+				if(result != DialogResult.OK && result != DialogResult.Yes)
+					return;
+			}
+				numberOfPrinters = PrinterSettings.InstalledPrinters.Count;			
+			if(numberOfPrinters != 0)
+				this.Document.Print();
+			else
+				MessageBox.Show("There is no printer installed !!!", "ERROR!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		public void PrintPreview()
+		{
+			int numberOfPrinters = 0;
+			PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+			printPreviewDialog.Document = this.Document;			
+			numberOfPrinters = PrinterSettings.InstalledPrinters.Count;			
+			if(numberOfPrinters != 0)
+				printPreviewDialog.ShowDialog();
+			else
+				MessageBox.Show("There is no printer installed !!!", "ERROR!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+		#endregion
+
+		#region event handlers
+
+		private void document_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs args)
+		{
+			Graphics graphics = args.Graphics;
+			graphics.DrawImage(m_charts.Snapshot, 0, 0);
+		}
+		#endregion
+	}
+}

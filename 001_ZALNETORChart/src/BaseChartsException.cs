@@ -1,0 +1,15 @@
+using System;
+
+namespace ZALNETOR.Chart
+{
+    /// <summary>
+    /// Base chart exception
+    /// </summary>
+    public abstract class BaseChartsException : System.ApplicationException
+    {
+        public BaseChartsException(string message)
+            : base(message)
+        {
+        }
+    }
+}

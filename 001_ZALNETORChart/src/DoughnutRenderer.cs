@@ -1,0 +1,18 @@
+namespace ZALNETOR.Chart {
+    /// <summary>
+    /// Renderer for Doughnut Chart
+    /// </summary>
+    // Class with STATIC methods only!!!!!!!!
+    internal class DoughnutRenderer : BaseRenderer {
+        /// <summary>
+        /// Prepares the graphics for the series and walks its points.
+        /// </summary>
+        internal static void Render(Series series, Graphics3D g)
+        {
+            RenderSeries(series, g);
+            int count = series.ChartPoints.Count;
+            for (int i = 0; i < count; i++) {
+            }
+        }
+    }
+}

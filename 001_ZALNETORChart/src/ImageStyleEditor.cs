@@ -1,0 +1,24 @@
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+
+using System.Drawing.Design;
+
+namespace ZALNETOR.Chart
+{
+    internal class ImageStyleEditor : UITypeEditor
+    {
+        public override bool GetPaintValueSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override void PaintValue(PaintValueEventArgs e)
+        {
+            Graphics3D tmpGraphics = new Graphics3D(e.Graphics);
+            (e.Value as ImageStyle).Draw(tmpGraphics, e.Bounds);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// Editor of the series collection.
+	/// </summary>
+	internal class SeriesCollectionEditor : UITypeEditor
+	{
+
+		#region Methods
+
+		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+		{
+			return UITypeEditorEditStyle.Modal;
+		}
+
+		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+		{
+			try
+			{
+				if (context != null && context.Instance != null)
+				{
+					if (context.Instance is ZALNETORChart)
+						ZALNETORChart.Context = context;
+				}
+
+
+				FormSeriesCollectionEditor fae = new FormSeriesCollectionEditor();
+
+				fae.SeriesObject = value;
+
+				fae.Provider = ((IDesignerHost)(provider.GetService(typeof(IDesignerHost))));
+
+				IWindowsFormsEditorService wfes = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+				// Notice that ShowDialog is used here. This causes the editor form to have a modal window.
+				wfes.ShowDialog(fae);
+			}
+			catch
+			{
+			}
+			return value;
+		}
+		#endregion Methods
+
+	}
+}

@@ -1,0 +1,11 @@
+using System.Drawing.Drawing2D;
+
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// Summary description for SplineAreaRenderer3D.
+	/// </summary>
+	internal class SplineAreaRenderer3D : BaseRenderer
+	{
+	}
+}

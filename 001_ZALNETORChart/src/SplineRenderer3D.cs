@@ -1,0 +1,11 @@
+using System.Drawing.Drawing2D;
+
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// Summary description for SplineRenderer3D.
+	/// </summary>
+	internal class SplineRenderer3D : BaseRenderer
+	{
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace ZALNETOR.Chart
+{
+    internal class StackedBarRenderer : BaseRenderer
+    {
+        internal static void Render( ArrayList seriesCollection, Graphics3D g )
+        {
+            RenderSeries( seriesCollection, g );
+
+            int absoluteSeriesNumber = 0;
+            foreach ( Series series in seriesCollection )
+            {
+                int serieNumber = 0;
+
+                int minWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth ) );
+                int maxWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth ) );
+
+                float relativePointWidth = (float)Convert.ToDouble(
+                    series.PropertiesHolder.GetFloatValue( ChartTypeProperties.RelativePointWidth ) );
+
+                float barWidth = 0;
+                float zeroYHeightWithWidth = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength( 1 ) * relativePointWidth;
+
+                bool isSideBySideDrawing = Convert.ToBoolean( series.PropertiesHolder.GetBoolValue( ChartTypeProperties.SideBySideDrawing ) );
+                float beginPoint = 0;
+
+                if ( isSideBySideDrawing )
+                {
+                    barWidth = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength( 1 ) * relativePointWidth / seriesCollection.Count;
+                    beginPoint = serieNumber * barWidth;
+                }
+                else
+                {
+                    barWidth = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength( 1 ) * relativePointWidth;
+                }
+
+                // Here we check - if we had min or max width than we have to correct our width 
+                if ( minWidth > 0 || maxWidth > 0 )
+                {
+                    barWidth = ColumnRenderer.GetCorrectWidth( barWidth, minWidth, maxWidth );
+                }
+
+                for ( int i = 0; i < series.ChartPoints.Count; i++ )
+                {
+                    ChartPoint cp = series.ChartPoints[i];
+
+                    float temp = GetOffset( seriesCollection, cp, absoluteSeriesNumber );
+
+                    PointF cpBeginPoint = PointF.Empty;
+                    cpBeginPoint.X = GetAbsoluteXCoordinate( 0, series );
+                    cpBeginPoint.Y = GetAbsoluteYCoordinate( cp.XValue, series );
+
+                    PointF cpEndPoint = PointF.Empty;
+                    cpEndPoint.X = GetAbsoluteXCoordinate( cp.YValues[0], series );
+                    cpEndPoint.Y = GetAbsoluteYCoordinate( cp.XValue, series );
+
+                    float xOffset = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength( temp );
+                    float correct = -zeroYHeightWithWidth / 2;
+
+                    RectangleF rect;
+                    if ( cp.YValues[0] >= 0 )
+                    {
+                        rect = new RectangleF( cpBeginPoint.X + xOffset,
+                            cpBeginPoint.Y + correct + beginPoint, Math.Abs( cpEndPoint.X - cpBeginPoint.X ),
+                            barWidth );
+                    }
+                    else
+                    {
+                        rect = new RectangleF( cpBeginPoint.X - Math.Abs( cpEndPoint.X - cpBeginPoint.X ) + xOffset,
+                            cpBeginPoint.Y + correct + beginPoint, Math.Abs( cpEndPoint.X - cpBeginPoint.X ),
+                            barWidth );
+                    }
+                    using ( SolidBrush brush = new SolidBrush( series.Color ) )
+                    {
+                        g.FillRectangle( brush, rect );
+                    }
+                    using ( Pen pen = series.GetPen() )
+                    {
+                        g.DrawRectangle( pen, rect );
+                    }
+                }
+
+                absoluteSeriesNumber++;
+            }
+        }
+        private static float GetOffset( ArrayList seriesCollection, ChartPoint cp, int serieNumber )
+        {
+            int currentSerie = 0;
+            float temp = 0;
+
+            foreach ( Series series in seriesCollection )
+            {
+                if ( currentSerie == serieNumber )
+                {
+                    break;
+                }
+
+                for ( int i = 0; i < series.ChartPoints.Count; i++ )
+                {
+                    ChartPoint currCp = series.ChartPoints[i];
+                    if ( currCp.XValue == cp.XValue && Math.Sign( currCp.YValues[0] ) == Math.Sign( cp.YValues[0] ) )
+                    {
+                        temp += currCp.YValues[0];
+                    }
+
+                }
+
+                currentSerie++;
+            }
+            return temp;
+        }
+    }
+}

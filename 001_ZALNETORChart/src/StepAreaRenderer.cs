@@ -1,0 +1,20 @@
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// Summary description for StepAreaRenderer.
+	/// </summary>
+	internal class StepAreaRenderer : BaseRenderer
+	{
+		internal static void Render(Series series, Graphics3D g)
+		{
+			RenderSeries(series,g);
+
+			for(int i=0; i < series.ChartPoints.Count;i++)
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// Summary description for StockRenderer.
+	/// </summary>
+	internal class StockRenderer : BaseRenderer
+	{
+		internal static void Render(Series series, Graphics3D g)
+		{
+			RenderSeries(series,g);
+
+			for(int i=0; i < series.ChartPoints.Count;i++)
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace ZALNETOR.Chart.Utility
+{
+    internal sealed class Converters
+    {
+        
+    }
+}
