@@ -165,7 +165,7 @@ namespace ZALNETOR.Chart
 				if (axisTick is MajorTickMark)
 				{
 					WorkArea.DrawArea.Chart.Lock();
-					(axisTick as MajorTickMark).Label.TextInner = Convert.ToString(currLabelValue);
+					(axisTick as MajorTickMark).Label.TextInner = Convert.ToString((float)Math.Round((Double)currLabelValue, (axisTick as MajorTickMark).m_precision));
 					WorkArea.DrawArea.Chart.Unlock();
 					currLabelValue -= axisTick.AutoStep;
 				}

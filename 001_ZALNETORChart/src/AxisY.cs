@@ -143,7 +143,7 @@ namespace ZALNETOR.Chart
                 if(axisTick is MajorTickMark) 
                 {
                     WorkArea.DrawArea.Chart.Lock();
-                    (axisTick as MajorTickMark).Label.TextInner = Convert.ToString(labelValue);
+                    (axisTick as MajorTickMark).Label.TextInner = Convert.ToString((float)Math.Round(labelValue, (axisTick as MajorTickMark).Precision));
                     WorkArea.DrawArea.Chart.Unlock();
 
                     labelValue -= axisTick.AutoStep;

@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using Logic3D;
-using ZALNETOR.Base;
 using System.Collections;
 
 namespace ZALNETOR.Chart

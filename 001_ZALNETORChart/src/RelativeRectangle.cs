@@ -347,7 +347,7 @@ namespace ZALNETOR.Chart
 		}
 
 
-		private static RelativeRectangle GetSplineBounds(Series series)
+		internal static RelativeRectangle IncludePoints(Series series)
 		{
 			RelativeRectangle result = Empty;
 			PointF[] workingPoints = SplineRenderer.GetRelativeWorkingPoints(series);

@@ -111,6 +111,10 @@ namespace ZALNETOR.Chart
 			{
 				return m_holder[this.Name];
 			}
+			public override void SetValue(object component, object value)
+			{
+				m_holder[this.Name] = value as string;
+			}
 		}
 	}
 }

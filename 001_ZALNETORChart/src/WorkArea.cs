@@ -5,8 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using ZALNETOR.Chart.Design;
-using ZALNETOR.Chart.RenderingEngine;
 
 
 namespace ZALNETOR.Chart
@@ -471,6 +469,9 @@ namespace ZALNETOR.Chart
 					case ChartType.SplineArea:
 						SplineAreaRenderer.Render(serie, g);
 						break;
+					case ChartType.StepLine:
+						StepLineRenderer.Render(serie, g);
+						break;
 				}
 			}
 		}
@@ -507,14 +508,14 @@ namespace ZALNETOR.Chart
 		{
 			m_axisX.StartValue = this.m_workRect.Left + this.Indents.Left;
 			m_axisX.EndValue = this.m_workRect.Right - this.Indents.Right;
-			if (m_axisX.ArrowType != ArrowType.Disable && m_axisX.Visible)
+			if (m_axisX.ArrowType != ArrowType.None && m_axisX.Visible)
 			{
 				m_axisX.EndValue -= 23 * this.AxisX.Borders.Width;
 			}
 			
 			m_axisY.StartValue = this.m_workRect.Top + this.Indents.Top;
 			m_axisY.EndValue = this.m_workRect.Bottom - this.Indents.Bottom;
-			if (m_axisY.ArrowType != ArrowType.Disable && m_axisY.Visible)
+			if (m_axisY.ArrowType != ArrowType.None && m_axisY.Visible)
 			{
 				m_axisY.StartValue += 23 * this.AxisY.Borders.Width;
 			}
@@ -578,6 +579,22 @@ namespace ZALNETOR.Chart
 
 			m_axisX.SetAxisRounds();
 			m_axisY.SetAxisRounds();
+		}
+
+		/// <summary>
+		/// Sets the value-space point where the axes cross: X is where AxisY stands, Y where AxisX stands.
+		/// </summary>
+		private void SetAxesCrossingPoint()
+		{
+			m_axesCrossPoint = new PointF(GetCrossingValue(m_axisX), GetCrossingValue(m_axisY));
+		}
+
+		/// <summary>
+		/// Gets 0 when 0 lies within the axis range, else the start of the axis (AutoMin).
+		/// </summary>
+		private static float GetCrossingValue(Axis axis)
+		{
+			return (axis.AutoMin <= 0 && axis.AutoMax >= 0) ? 0 : axis.AutoMin;
 		}
 
 		#endregion Object's Positioning
@@ -676,7 +693,7 @@ namespace ZALNETOR.Chart
 		{
 			if (serie.ChartPoints.Count == 0)
 				return;
-			if (serie.EmptyPointType == EmptyPointType.Zero)
+			if (serie.EmptyPointType == EmptyChartPointType.Zero)
 			{
 				bool x = true;
 				foreach (ChartPoint point in serie.ChartPoints)

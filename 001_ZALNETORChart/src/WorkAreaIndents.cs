@@ -112,4 +112,27 @@ namespace ZALNETOR.Chart
 		internal TitleIndents(DrawArea drawingArea)
 			: base(drawingArea) {  }
 	}
+
+	/// <summary>
+	/// Legend indents
+	/// </summary>
+	[TypeConverter(typeof(EmptyConverter))]
+	public class LegendIndents : TitleIndents
+	{
+		int m_elements = DEF_INDENT;
+
+		[ DefaultValue(DEF_INDENT), Description("Indent between legend elements") ]
+		public int ElementsIndent
+		{
+			get { return m_elements; }
+			set
+			{
+				m_elements = value;
+				RecalculateAndUpdate();
+			}
+		}
+
+		internal LegendIndents(DrawArea drawingArea)
+			: base(drawingArea) {  }
+	}
 }

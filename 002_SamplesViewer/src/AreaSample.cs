@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZALNETOR.Chart;
-using ZALNETOR.Windows.Forms;
 using SamplesViewerEngine;
 
 namespace SamplesViewer
@@ -221,7 +220,7 @@ namespace SamplesViewer
 			zalnetorChart["Front"].ChartPoints.AddXYValues(14,10);
 			zalnetorChart["Front"].ChartPoints.AddXYValues(15,5);
 			zalnetorChart["Front"].ChartPoints[2].Empty = true;
-			zalnetorChart["Front"].EmptyPointType = EmptyChartPointType.ZeroValue;
+			zalnetorChart["Front"].EmptyPointType = EmptyChartPointType.Zero;
 			zalnetorChart["Front"].EmptyPointStyle.Color = System.Drawing.Color.Lime;
 
 			zalnetorChart.EndUpdate();

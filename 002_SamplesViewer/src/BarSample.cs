@@ -208,7 +208,7 @@ namespace SamplesViewer
             zalnetorChart["Series1"].ChartPoints.AddXYValues(1, new float[] { 6 });
 
             zalnetorChart["Series1"].Color = Color.FromArgb(100, Color.Green);
-            zalnetorChart["Series1"].EmptyPointType = EmptyChartPointType.SeriesStyle;
+            zalnetorChart["Series1"].EmptyPointType = EmptyChartPointType.Average;
 
             zalnetorChart["Series1"].ChartPoints[2].Empty = true;
             zalnetorChart["Series1"].EmptyPointStyle.Color = Color.Blue;

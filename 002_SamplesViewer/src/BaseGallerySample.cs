@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Data.OleDb;
 using ZALNETOR.Chart;
-using ZALNETOR.Windows.Forms;
 using SamplesViewerEngine;
 
 namespace SamplesViewer

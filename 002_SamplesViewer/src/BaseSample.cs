@@ -86,7 +86,7 @@ namespace SamplesViewer
             this.zalnetorChart.Title.Background.SecondGradientColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.Title.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
-            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.ChartTitle;
+            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
             this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.DarkKhaki;
             this.zalnetorChart.WorkArea.Filling.SecondGradientColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;

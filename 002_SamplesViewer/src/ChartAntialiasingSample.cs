@@ -178,7 +178,7 @@ namespace SamplesViewer
 		{
 			zalnetorChart.BeginUpdate();
 			
-			zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.LineDot;
+			zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.Line;
 			zalnetorChart["Series1"].Color = Color.Green;
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(1, 2);
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(3, 5);

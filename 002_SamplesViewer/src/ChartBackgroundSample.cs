@@ -94,7 +94,7 @@ namespace SamplesViewer
             this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.Title.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
             this.zalnetorChart.Title.IsVisible = false;
-            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.ChartTitle;
+            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
             this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.Green;
             this.zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             this.zalnetorChart.WorkArea.Borders.Width = 2;

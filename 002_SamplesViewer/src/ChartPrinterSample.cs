@@ -70,14 +70,14 @@ namespace SamplesViewer
 			// zalnetorChart
 			// 
 			this.zalnetorChart.Background.SolidColor = System.Drawing.Color.White;
-			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.Emboss;
+			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Borders.IsVisible = false;
 			this.zalnetorChart.Legend.Filling.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Emboss;
+			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Name = "zalnetorChart";
 			this.zalnetorChart.Size = new System.Drawing.Size(415, 420);
 			this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Emboss;
+			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
 			this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Style = System.Drawing.Drawing2D.DashStyle.Dot;
 			this.zalnetorChart.WorkArea.AxisX.MajorTick.Borders.Color = System.Drawing.Color.Black;
@@ -96,7 +96,7 @@ namespace SamplesViewer
 			this.zalnetorChart.WorkArea.AxisY.MinorTick.Step = 0.2F;
 			this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.DarkKhaki;
 			this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;
-			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Emboss;
+			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.WorkArea.Style3D.Enabled = false;
 			this.zalnetorChart.WorkArea.Style3D.Perspective = true;
 			this.zalnetorChart.WorkArea.Style3D.PointGapWidth = 30;
@@ -177,7 +177,7 @@ namespace SamplesViewer
             zalnetorChart["Series1"].ChartPoints.AddXYValues(4, 4);
             zalnetorChart["Series1"].ChartPoints.AddXYValues(6, 9);
 
-            zalnetorChart["Series3"].ChartType = ZALNETOR.Chart.ChartType.Ribbon3D;
+            zalnetorChart["Series3"].ChartType = ZALNETOR.Chart.ChartType.Line;
             zalnetorChart["Series3"].Color = System.Drawing.Color.Green;
 
             zalnetorChart["Series3"].ChartPoints.AddXYValues(9, 1);

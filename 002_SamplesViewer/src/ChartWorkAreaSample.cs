@@ -88,17 +88,17 @@ namespace SamplesViewer
 			// zalnetorChart
 			// 
 			this.zalnetorChart.Background.SolidColor = System.Drawing.Color.White;
-			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Borders.IsVisible = false;
 			this.zalnetorChart.Legend.ElementWidth = 30;
-			this.zalnetorChart.Legend.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.SinestesiaLeft;
+			this.zalnetorChart.Legend.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.Horizontal;
 			this.zalnetorChart.Legend.Filling.Opacity = 100;
 			this.zalnetorChart.Legend.Filling.SolidColor = System.Drawing.Color.Green;
-			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Legend.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.zalnetorChart.Size = new System.Drawing.Size(365, 420);
 			this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Title.IsVisible = false;
 			this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
 			this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Style = System.Drawing.Drawing2D.DashStyle.Dot;
@@ -120,10 +120,10 @@ namespace SamplesViewer
 			this.zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 			this.zalnetorChart.WorkArea.Borders.Width = 2;
 			this.zalnetorChart.WorkArea.Filling.FirstGradientColor = System.Drawing.Color.Coral;
-			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.SinestesiaLeft;
+			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.Horizontal;
 			this.zalnetorChart.WorkArea.Filling.SecondGradientColor = System.Drawing.Color.FromArgb(((System.Byte)(224)), ((System.Byte)(224)), ((System.Byte)(224)));
 			this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(224)), ((System.Byte)(192)));
-			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.WorkArea.Style3D.Enabled = false;
 			this.zalnetorChart.WorkArea.Style3D.Perspective = true;
 			this.zalnetorChart.WorkArea.Style3D.PointGapWidth = 30;
@@ -220,7 +220,7 @@ namespace SamplesViewer
 		{
 			zalnetorChart.BeginUpdate();
 
-			zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.RoseData;
+			zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.Area;
 			zalnetorChart["Series1"].Color = System.Drawing.Color.Orange;
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(1,new float[]{7});
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(3,new float[]{5});
@@ -234,14 +234,14 @@ namespace SamplesViewer
 			zalnetorChart["Series2"].ChartPoints.AddXYValues(11,new float[]{3});
 			zalnetorChart["Series2"].ChartPoints.AddXYValues(13,new float[]{9});
 
-			zalnetorChart["Series3"].ChartType = ZALNETOR.Chart.ChartType.Range;
+			zalnetorChart["Series3"].ChartType = ZALNETOR.Chart.ChartType.Area;
 			zalnetorChart["Series3"].Color = System.Drawing.Color.OrangeRed;
 			zalnetorChart["Series3"].ChartPoints.AddXYValues(15,new float[]{9});
 			zalnetorChart["Series3"].ChartPoints.AddXYValues(17,new float[]{5});
 			zalnetorChart["Series3"].ChartPoints.AddXYValues(19,new float[]{3});
 			zalnetorChart["Series3"].ChartPoints.AddXYValues(20,new float[]{1});
 
-			zalnetorChart["Series4"].ChartType = ZALNETOR.Chart.ChartType.RoseData;
+			zalnetorChart["Series4"].ChartType = ZALNETOR.Chart.ChartType.Area;
 			zalnetorChart["Series4"].Color = System.Drawing.Color.OrangeRed;
 			zalnetorChart["Series4"].ChartPoints.AddXYValues(22,new float[]{1});
 			zalnetorChart["Series4"].ChartPoints.AddXYValues(25,new float[]{5});

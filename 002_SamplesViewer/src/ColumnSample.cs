@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZALNETOR.Chart;
-using ZALNETOR.MenuPanel;
-using SamplesViewer.Ctrls;
 using SamplesViewerEngine;
 
 namespace SamplesViewer
@@ -88,14 +86,14 @@ namespace SamplesViewer
             // zalnetorChart
             // 
             this.zalnetorChart.Background.SolidColor = System.Drawing.Color.White;
-            this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+            this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
             this.zalnetorChart.Borders.IsVisible = false;
             this.zalnetorChart.Legend.Filling.SolidColor = System.Drawing.Color.DarkOrange;
-            this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+            this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
             this.zalnetorChart.Name = "zalnetorChart";
             this.zalnetorChart.Size = new System.Drawing.Size(385, 420);
             this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
-            this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+            this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
             this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
             this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Style = System.Drawing.Drawing2D.DashStyle.Dash;
             this.zalnetorChart.WorkArea.AxisX.MajorTick.Borders.Color = System.Drawing.Color.Black;
@@ -114,7 +112,7 @@ namespace SamplesViewer
             this.zalnetorChart.WorkArea.AxisY.MinorTick.Step = 0.2F;
             this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.DarkKhaki;
             this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;
-            this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+            this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
             this.zalnetorChart.WorkArea.Style3D.Enabled = false;
             this.zalnetorChart.WorkArea.Style3D.Perspective = true;
             this.zalnetorChart.WorkArea.Style3D.PointGapWidth = 30;
@@ -198,14 +196,14 @@ namespace SamplesViewer
 			zalnetorChart.BeginUpdate();
 
 			// Chart control
-			zalnetorChart.Background.GradientStyle = GradientStyle.BackwardDiagonal;
+			zalnetorChart.Background.GradientStyle = GradientStyle.FromBottomLeft;
 			zalnetorChart.Background.FirstGradientColor = Color.DeepSkyBlue;
 			zalnetorChart.Background.SecondGradientColor = Color.Yellow;
 			zalnetorChart.Background.Opacity = 100;
 
 			// Legend
 			zalnetorChart.Legend.Docking = LegendDocking.Bottom;
-			zalnetorChart.Legend.Filling.GradientStyle = GradientStyle.BackwardDiagonal;
+			zalnetorChart.Legend.Filling.GradientStyle = GradientStyle.FromBottomLeft;
 			zalnetorChart.Legend.Filling.FirstGradientColor = Color.Yellow;
 			zalnetorChart.Legend.Filling.SecondGradientColor = Color.DeepSkyBlue;
 			zalnetorChart.Legend.IsRounded = true;
@@ -213,7 +211,7 @@ namespace SamplesViewer
 			// Chart title
 			zalnetorChart.Text = "Column";
 			zalnetorChart.Title.Background.FirstGradientColor = Color.Yellow;
-			zalnetorChart.Title.Background.GradientStyle = GradientStyle.BackwardDiagonal;
+			zalnetorChart.Title.Background.GradientStyle = GradientStyle.FromBottomLeft;
 			zalnetorChart.Title.Background.SecondGradientColor = Color.DeepSkyBlue;
 			zalnetorChart.Title.Background.SolidColor = Color.DarkOrange;
 			zalnetorChart.Title.IsRounded = true;
@@ -223,7 +221,7 @@ namespace SamplesViewer
 			zalnetorChart.WorkArea.Borders.IsVisible = false;
 			zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 			zalnetorChart.WorkArea.Filling.FirstGradientColor = Color.Yellow;
-			zalnetorChart.WorkArea.Filling.GradientStyle = GradientStyle.BackwardDiagonal;
+			zalnetorChart.WorkArea.Filling.GradientStyle = GradientStyle.FromBottomLeft;
 			zalnetorChart.WorkArea.Filling.SecondGradientColor = Color.DeepSkyBlue;
 
 			zalnetorChart["Green"].ChartType = ChartType.Column;
@@ -238,7 +236,7 @@ namespace SamplesViewer
 			zalnetorChart["Green"].ChartPoints[1].Empty = true;
 			// Mark it with an icon
 			zalnetorChart["Green"].EmptyPointStyle.Color = Color.Red;
-			zalnetorChart["Green"].EmptyPointType = EmptyChartPointType.Icon;
+			zalnetorChart["Green"].EmptyPointType = EmptyChartPointType.Average;
 
 			zalnetorChart["Blue"].ChartType = ChartType.Column;
 			zalnetorChart["Blue"].Color = Color.FromArgb(100, 150, 0, 220);

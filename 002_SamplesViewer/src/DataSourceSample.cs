@@ -10,7 +10,7 @@ using SamplesViewerEngine;
 
 namespace SamplesViewer
 {
-	public class DataSourceSample : SamplesViewerEngine.BaseSample
+	public class DataSourceSample : SamplesViewer.BaseSample
 	{
 		#region Designer Code
 		private System.Windows.Forms.Panel panel1;
@@ -393,7 +393,7 @@ namespace SamplesViewer
 																			 this.chartPoint5,
 																			 this.chartPoint6,
 																			 this.chartPoint7});
-			this.series1.ChartType = ZALNETOR.Chart.ChartType.SmoothLine;
+			this.series1.ChartType = ZALNETOR.Chart.ChartType.Spline;
 			this.series1.Color = System.Drawing.Color.Chocolate;
 			this.series1.Label.Text = "";
 			this.series1.Properties = "SplineTension=16;SideBySideDrawing=true;RelativePointWidth=0.6";
@@ -494,7 +494,7 @@ namespace SamplesViewer
 		{
 			OpenFileDialog	dlgOpen	= new OpenFileDialog();
 			dlgOpen.Filter = "Access files (*.mdb)|*.mdb";
-			dlgOpen.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			dlgOpen.InitialDirectory = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 			if (dlgOpen.ShowDialog() == DialogResult.OK)
 			{
 				this.zalnetorChart.Series["Series1"].Source = new ChartDataSource(
@@ -545,7 +545,7 @@ namespace SamplesViewer
 		{
 			SaveFileDialog dlgSave = new SaveFileDialog();
 			dlgSave.Filter = "XML files (*.xml)|*.xml";
-			dlgSave.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			dlgSave.InitialDirectory = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 			if (dlgSave.ShowDialog() == DialogResult.OK)
 			{
 				this.dsDataSet.WriteXml(dlgSave.FileName);
@@ -558,7 +558,7 @@ namespace SamplesViewer
 		{
 			OpenFileDialog dlgOpen = new OpenFileDialog();
 			dlgOpen.Filter = "XML files (*.xml)|*.xml";
-			dlgOpen.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			dlgOpen.InitialDirectory = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 			if (dlgOpen.ShowDialog() == DialogResult.OK)
 			{
 				this.zalnetorChart.Series["Series1"].Source = new ChartDataSource(dlgOpen.FileName,
@@ -571,7 +571,7 @@ namespace SamplesViewer
 		{
 			OpenFileDialog	dlgOpen	= new OpenFileDialog();
 			dlgOpen.Filter = "Excel files (*.xls)|*.xls";
-			dlgOpen.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			dlgOpen.InitialDirectory = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 			if (dlgOpen.ShowDialog() == DialogResult.OK)
 			{
 				this.zalnetorChart.Series["Series1"].Source = new ChartDataSource(

@@ -252,17 +252,17 @@ namespace SamplesViewer
 
 			zalnetorChart.WorkArea.Shadow.Color = Color.Black;
 
-			zalnetorChart.Title.Background.GradientStyle = GradientStyle.LeftTop;
+			zalnetorChart.Title.Background.GradientStyle = GradientStyle.FromTopLeft;
 			zalnetorChart.Title.Background.FirstGradientColor = Color.Beige;
 			zalnetorChart.Title.Background.SecondGradientColor = Color.White;
 			zalnetorChart.Title.Background.Opacity = 100;	
-			zalnetorChart.Title.TextType = TitleTextType.HorizontalWithoutRotation;
+			zalnetorChart.Title.TextType = TitleTextType.Solid;
 
 			zalnetorChart.Title.Borders.Color = Color.DarkGoldenrod;
 
 			zalnetorChart.Title.Shadow.Color = Color.Black;
 
-			zalnetorChart.Legend.Filling.GradientStyle = GradientStyle.LeftTop;
+			zalnetorChart.Legend.Filling.GradientStyle = GradientStyle.FromTopLeft;
 			zalnetorChart.Legend.Filling.FirstGradientColor = Color.Beige;
 			zalnetorChart.Legend.Filling.SecondGradientColor = Color.White;
 			zalnetorChart.Legend.Filling.Opacity = 100;	

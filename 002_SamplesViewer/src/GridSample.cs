@@ -97,20 +97,20 @@ namespace SamplesViewer
 			// zalnetorChart
 			// 
 			this.zalnetorChart.Background.SolidColor = System.Drawing.Color.White;
-			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.SolidFill;
+			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Borders.IsVisible = false;
 			this.zalnetorChart.Legend.ElementWidth = 25;
 			this.zalnetorChart.Legend.Filling.FirstGradientColor = System.Drawing.Color.DarkGoldenrod;
 			this.zalnetorChart.Legend.Filling.SecondGradientColor = System.Drawing.Color.DarkMagenta;
 			this.zalnetorChart.Legend.Filling.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.SolidFill;
+			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Legend.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.zalnetorChart.Size = new System.Drawing.Size(385, 576);
 			this.zalnetorChart.Title.Background.FirstGradientColor = System.Drawing.Color.Olive;
 			this.zalnetorChart.Title.Background.GradientStyle = ZALNETOR.Chart.GradientStyle.FromCenter;
 			this.zalnetorChart.Title.Background.SecondGradientColor = System.Drawing.Color.Gold;
 			this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.SolidFill;
+			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Title.Borders.Color = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
 			this.zalnetorChart.Title.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.zalnetorChart.Title.IsRounded = true;
@@ -141,7 +141,7 @@ namespace SamplesViewer
 			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.FromCenter;
 			this.zalnetorChart.WorkArea.Filling.SecondGradientColor = System.Drawing.Color.DarkGoldenrod;
 			this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;
-			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.SolidFill;
+			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.WorkArea.Style3D.Enabled = false;
 			this.zalnetorChart.WorkArea.Style3D.Perspective = true;
 			this.zalnetorChart.WorkArea.Style3D.PointGapWidth = 30;
@@ -158,7 +158,7 @@ namespace SamplesViewer
 																	  1F,
 																	  1F,
 																	  1F};
-			this.zalnetorChart.WorkArea.Style3D.SmoothMode = ZALNETOR.Chart.SmoothMode.AntiAlias;
+			this.zalnetorChart.WorkArea.Style3D.SmoothMode = ZALNETOR.Chart.SmoothMode.SmoothOne;
 			this.zalnetorChart.WorkArea.Style3D.TranslateXYZ = new float[] {
 																		  0F,
 																		  0F,
@@ -270,7 +270,7 @@ namespace SamplesViewer
 		private void InitializeSample()
 		{
 			zalnetorChart.BeginUpdate();
-            zalnetorChart["Spline series 1"].ChartType = ZALNETOR.Chart.ChartType.SplineAndPoints;
+            zalnetorChart["Spline series 1"].ChartType = ZALNETOR.Chart.ChartType.Spline;
 			zalnetorChart["Spline series 1"].Color		= System.Drawing.Color.Green;
 
 			zalnetorChart["Spline series 1"].ChartPoints.AddXYValues(1f, 2);
@@ -278,7 +278,7 @@ namespace SamplesViewer
 			zalnetorChart["Spline series 1"].ChartPoints.AddXYValues(4, 4);
 			zalnetorChart["Spline series 1"].ChartPoints.AddXYValues(6, 9);
 
-            zalnetorChart["Spline series 2"].ChartType = ZALNETOR.Chart.ChartType.SplineAndPoints;
+            zalnetorChart["Spline series 2"].ChartType = ZALNETOR.Chart.ChartType.Spline;
 			zalnetorChart["Spline series 2"].Color		= System.Drawing.Color.Blue;
 			
 			zalnetorChart["Spline series 2"].ChartPoints.AddXYValues(1f, 4);

@@ -101,7 +101,7 @@ namespace SamplesViewer
             this.zalnetorChart.Title.Background.SecondGradientColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.Title.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.SingleLine;
+            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
             this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.DarkKhaki;
             this.zalnetorChart.WorkArea.Filling.SecondGradientColor = System.Drawing.Color.DarkOrange;
             this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;
@@ -183,19 +183,19 @@ namespace SamplesViewer
 		private void InitializeSample()
 		{
 			zalnetorChart.BeginUpdate();
-			zalnetorChart.Background.GradientStyle=GradientStyle.LeftRightBrush;
+			zalnetorChart.Background.GradientStyle=GradientStyle.Horizontal;
 			zalnetorChart.Background.FirstGradientColor=Color.White;
 			zalnetorChart.Background.SecondGradientColor=Color.Aqua;
 			zalnetorChart.Background.Opacity=100;
 
 			zalnetorChart.Legend.Docking=LegendDocking.Left;
-			zalnetorChart.Legend.Filling.GradientStyle=GradientStyle.RadialBrush;
+			zalnetorChart.Legend.Filling.GradientStyle=GradientStyle.FromCenter;
 			zalnetorChart.Legend.Filling.FirstGradientColor=Color.Blue;
 			zalnetorChart.Legend.Filling.SecondGradientColor=Color.White;
 			zalnetorChart.Legend.IsRounded=true;
 			zalnetorChart.Title.Text=sampleInfo.Title;
 			zalnetorChart.Title.Background.FirstGradientColor=Color.Blue;
-			zalnetorChart.Title.Background.GradientStyle=GradientStyle.RadialBrush;
+			zalnetorChart.Title.Background.GradientStyle=GradientStyle.FromCenter;
 			zalnetorChart.Title.Background.SecondGradientColor=Color.White;
 			zalnetorChart.Title.Background.SolidColor=Color.DarkOrange;
 			zalnetorChart.Title.IsRounded=true;
@@ -207,9 +207,9 @@ namespace SamplesViewer
 			
 			zalnetorChart.WorkArea.Filling.FirstGradientColor=Color.Blue;
 			zalnetorChart.WorkArea.Filling.SecondGradientColor=Color.White;
-			zalnetorChart.WorkArea.Filling.GradientStyle=GradientStyle.RadialBrush;
+			zalnetorChart.WorkArea.Filling.GradientStyle=GradientStyle.FromCenter;
 
-			zalnetorChart["Series1"].ChartType=ChartType.Bezier;
+			zalnetorChart["Series1"].ChartType=ChartType.Spline;
 			zalnetorChart["Series1"].Color=Color.Red;
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(1,2);
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(2,5);
@@ -224,7 +224,7 @@ namespace SamplesViewer
 			zalnetorChart["Series2"].ChartPoints.AddXYValues(7,6);
 			zalnetorChart["Series2"].ChartPoints.AddXYValues(9,8);
 
-			zalnetorChart["Series3"].ChartType=ChartType.Bezier;
+			zalnetorChart["Series3"].ChartType=ChartType.Spline;
 			zalnetorChart["Series3"].Color=Color.Blue;
 
 			zalnetorChart["Series3"].ChartPoints.AddXYValues(10,9);

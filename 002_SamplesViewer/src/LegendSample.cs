@@ -106,18 +106,18 @@ namespace SamplesViewer
 			// zalnetorChart
 			// 
 			this.zalnetorChart.Background.SolidColor = System.Drawing.Color.White;
-			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Borders.IsVisible = false;
 			this.zalnetorChart.Legend.Borders.Color = System.Drawing.Color.Red;
 			this.zalnetorChart.Legend.Filling.FirstGradientColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(128)), ((System.Byte)(0)));
-			this.zalnetorChart.Legend.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.Diagonal2;
+			this.zalnetorChart.Legend.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.FromBottomLeft;
 			this.zalnetorChart.Legend.Filling.SecondGradientColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(224)), ((System.Byte)(192)));
 			this.zalnetorChart.Legend.Filling.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Name = "zalnetorChart";
 			this.zalnetorChart.Size = new System.Drawing.Size(395, 420);
 			this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
-			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.Title.IsVisible = false;
 			this.zalnetorChart.Title.Text = "zalnetorCharts1";
 			this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
@@ -140,10 +140,10 @@ namespace SamplesViewer
 			this.zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 			this.zalnetorChart.WorkArea.Borders.Width = 2;
 			this.zalnetorChart.WorkArea.Filling.FirstGradientColor = System.Drawing.Color.Coral;
-			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.Diagonal2;
+			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.FromBottomLeft;
 			this.zalnetorChart.WorkArea.Filling.SecondGradientColor = System.Drawing.Color.FromArgb(((System.Byte)(224)), ((System.Byte)(224)), ((System.Byte)(224)));
 			this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(224)), ((System.Byte)(192)));
-			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.SolidColor;
+			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.WorkArea.Style3D.Enabled = false;
 			this.zalnetorChart.WorkArea.Style3D.Perspective = true;
 			this.zalnetorChart.WorkArea.Style3D.PointGapWidth = 30;

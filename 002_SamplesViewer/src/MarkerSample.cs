@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using ZALNETOR.Chart;
-using ZALNETOR.Chart.DevUser;
-using ZALNETOR.Chart.Formulas;
 using SamplesViewerEngine;
 
 namespace SamplesViewer
@@ -144,7 +142,7 @@ namespace SamplesViewer
 			this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.Red;
 			this.zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 			this.zalnetorChart.WorkArea.Borders.Width = 2;
-			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.LinearRight;
+			this.zalnetorChart.WorkArea.Filling.GradientStyle = ZALNETOR.Chart.GradientStyle.Horizontal;
 			this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;
 			this.zalnetorChart.WorkArea.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
 			this.zalnetorChart.WorkArea.Shadow.Indent = 6;
@@ -290,7 +288,7 @@ namespace SamplesViewer
 			zalnetorChart["Series1"].ChartPoints[0].Marker.BorderColor = Color.Blue;
 			zalnetorChart["Series1"].ChartPoints[0].Marker.Color = Color.White;
 
-			zalnetorChart["Series2"].ChartPoints[0].Marker.Type = MarkerType.UpTriangle;
+			zalnetorChart["Series2"].ChartPoints[0].Marker.Type = MarkerType.Triangle;
 			zalnetorChart["Series2"].ChartPoints[0].Marker.BorderWidth = 1;
 			zalnetorChart["Series2"].ChartPoints[0].Marker.BorderColor = Color.Blue;
 			zalnetorChart["Series2"].ChartPoints[0].Marker.Color = Color.White;

@@ -88,7 +88,7 @@ namespace SamplesViewer
             this.zalnetorChart.Title.Font = new System.Drawing.Font("Times New Roman", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
             this.zalnetorChart.Title.IsRounded = true;
             this.zalnetorChart.Title.Text = "Series appearance sample";
-            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.ChartTitle;
+            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
             this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.Red;
             this.zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             this.zalnetorChart.WorkArea.Borders.Width = 2;
@@ -105,14 +105,14 @@ namespace SamplesViewer
         private void InitializeSample()
         {
             zalnetorChart.BeginUpdate();
-            zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.Pie;
+            zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.Column;
             zalnetorChart["Series1"].Color = System.Drawing.Color.Green;
             zalnetorChart["Series1"].ChartPoints.AddXYValues(1, new float[] { 2 });
             zalnetorChart["Series1"].ChartPoints.AddXYValues(3, new float[] { 5 });
             zalnetorChart["Series1"].ChartPoints.AddXYValues(4, new float[] { 4 });
             zalnetorChart["Series1"].ChartPoints.AddXYValues(6, new float[] { 9 });
 
-            zalnetorChart["Series2"].ChartType = ZALNETOR.Chart.ChartType.Candlestick;
+            zalnetorChart["Series2"].ChartType = ZALNETOR.Chart.ChartType.Column;
             zalnetorChart["Series2"].Color = System.Drawing.Color.Green;
             zalnetorChart["Series2"].ChartPoints.AddXYValues(7, new float[] { 2 });
             zalnetorChart["Series2"].ChartPoints.AddXYValues(9, new float[] { 5 });

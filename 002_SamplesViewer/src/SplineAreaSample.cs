@@ -248,7 +248,7 @@ namespace SamplesViewer
 			zalnetorChart["Light"].ChartPoints.AddXYValues(15F, 5);
 			zalnetorChart["Light"].ChartPoints[3].Empty = true;
 			zalnetorChart["Light"].EmptyPointStyle.Color = Color.Red;
-			zalnetorChart["Light"].EmptyPointType = EmptyChartPointType.Interpolation;
+			zalnetorChart["Light"].EmptyPointType = EmptyChartPointType.Average;
 
 			zalnetorChart.WorkArea.Style3D.PointWidth = 5;
 			zalnetorChart.WorkArea.Style3D.PointGapWidth = 5;

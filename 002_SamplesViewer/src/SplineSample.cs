@@ -81,14 +81,14 @@ namespace SamplesViewer
             // zalnetorChart
             // 
             chart.Background.SolidColor = System.Drawing.Color.White;
-            chart.Background.Style = ZALNETOR.Chart.FillStyle.SolidFilling;
+            chart.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
             chart.Borders.IsVisible = false;
             chart.Legend.Filling.SolidColor = System.Drawing.Color.DarkOrange;
-            chart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.SolidFilling;
+            chart.Legend.Filling.Style = ZALNETOR.Chart.FillStyle.Solid;
             chart.Size = new System.Drawing.Size(320, 385);
-            chart.Title.Background.Style = ZALNETOR.Chart.FillStyle.SolidFilling;
+            chart.Title.Background.Style = ZALNETOR.Chart.FillStyle.Solid;
             chart.Title.Background.FirstGradientColor = System.Drawing.Color.Violet;
-            chart.Title.Background.GradientStyle = ZALNETOR.Chart.GradientStyle.SplitVertical;
+            chart.Title.Background.GradientStyle = ZALNETOR.Chart.GradientStyle.HorizontalCenter;
             chart.Title.Background.SecondGradientColor = System.Drawing.Color.Yellow;
             chart.Title.Text = sampleInfo.Title;
             chart.WorkArea.AxisX.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
@@ -156,7 +156,7 @@ namespace SamplesViewer
 
 			zalnetorChart["Spline"].ChartPoints.AddXYValues(10,2);
 			zalnetorChart["Spline"].ChartPoints[3].Empty=true;
-			zalnetorChart["Spline"].EmptyPointType=EmptyChartPointType.Value;
+			zalnetorChart["Spline"].EmptyPointType=EmptyChartPointType.Average;
 			zalnetorChart["Spline"].EmptyPointStyle.Color=Color.Lime;
 
 			zalnetorChart["Spline"].Color=Color.Green;

@@ -105,8 +105,8 @@ namespace SamplesViewer
             this.zalnetorChart.Title.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.zalnetorChart.Title.FontColor = System.Drawing.Color.Black;
             this.zalnetorChart.Title.Text = "zalnetorCharts1";
-            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Simple;
-            this.zalnetorChart.WorkArea.AxisX.ArrowType = ZALNETOR.Chart.AxisArrowType.ForwardArrow;
+            this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
+            this.zalnetorChart.WorkArea.AxisX.ArrowType = ZALNETOR.Chart.ArrowType.ForwardArrow;
             this.zalnetorChart.WorkArea.AxisX.AutoMinMax = true;
             this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
             this.zalnetorChart.WorkArea.AxisX.MajorGrid.Borders.Style = System.Drawing.Drawing2D.DashStyle.Dot;
@@ -123,7 +123,7 @@ namespace SamplesViewer
             this.zalnetorChart.WorkArea.AxisX.MinorTick.Style = ZALNETOR.Chart.TickMarkStyle.Cross;
             this.zalnetorChart.WorkArea.AxisX.TitleAlignment = System.Drawing.StringAlignment.Center;
             this.zalnetorChart.WorkArea.AxisX.Visible = true;
-            this.zalnetorChart.WorkArea.AxisY.ArrowType = ZALNETOR.Chart.AxisArrowType.ForwardArrow;
+            this.zalnetorChart.WorkArea.AxisY.ArrowType = ZALNETOR.Chart.ArrowType.ForwardArrow;
             this.zalnetorChart.WorkArea.AxisY.AutoMinMax = true;
             this.zalnetorChart.WorkArea.AxisY.MajorGrid.Borders.Color = System.Drawing.Color.Olive;
             this.zalnetorChart.WorkArea.AxisY.MajorGrid.Borders.Style = System.Drawing.Drawing2D.DashStyle.Dot;
@@ -265,11 +265,11 @@ namespace SamplesViewer
 
         #region Private part
         private ComboBox comboBoxStyle;
-        private Label label1;
-        private Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
         private ComboBox comboBoxStep;
         private ComboBox comboBoxLength;
-        private Label label3;
+        private System.Windows.Forms.Label label3;
         /// <summary> 
         /// Required designer variable.
         /// </summary>

@@ -79,7 +79,7 @@ namespace SamplesViewer
 			this.zalnetorChart.Title.Background.SecondGradientColor = System.Drawing.Color.DarkOrange;
 			this.zalnetorChart.Title.Background.SolidColor = System.Drawing.Color.DarkOrange;
 			this.zalnetorChart.Title.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
-			this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Auto;
+			this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
 			this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.DarkKhaki;
 			this.zalnetorChart.WorkArea.Filling.SecondGradientColor = System.Drawing.Color.DarkOrange;
 			this.zalnetorChart.WorkArea.Filling.SolidColor = System.Drawing.Color.PaleGoldenrod;
@@ -96,7 +96,7 @@ namespace SamplesViewer
 		private void InitializeSample()
 		{
 			this.zalnetorChart.BeginUpdate();
-			this.zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.Bubble;
+			this.zalnetorChart["Series1"].ChartType = ZALNETOR.Chart.ChartType.Point;
 			this.zalnetorChart["Series1"].Color = System.Drawing.Color.Red;
 			this.zalnetorChart["Series1"].ChartPoints.AddXYValues(1, new float[] {2});
 			this.zalnetorChart["Series1"].ChartPoints.AddXYValues(2, new float[] {5});

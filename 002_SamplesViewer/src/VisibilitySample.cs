@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZALNETOR.Chart;
-using ZALNETOR.Chart.Serialization;
 using SamplesViewerEngine;
 
 namespace SamplesViewer
@@ -87,7 +86,7 @@ namespace SamplesViewer
 			this.zalnetorChart.Title.Font = new System.Drawing.Font("Times New Roman", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.zalnetorChart.Title.IsRounded = true;
 			this.zalnetorChart.Title.Text = "Series visibility sample";
-			this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Free;
+			this.zalnetorChart.Title.TextType = ZALNETOR.Chart.TitleTextType.Solid;
 			this.zalnetorChart.WorkArea.Borders.Color = System.Drawing.Color.Red;
 			this.zalnetorChart.WorkArea.Borders.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 			this.zalnetorChart.WorkArea.Borders.Width = 2;
@@ -143,7 +142,7 @@ namespace SamplesViewer
 		{	
 			zalnetorChart.BeginUpdate();
 			
-			zalnetorChart["Series1"].ChartType = ChartType.Graph;
+			zalnetorChart["Series1"].ChartType = ChartType.Line;
 			zalnetorChart["Series1"].Color = Color.Green;
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(1,2);
 			zalnetorChart["Series1"].ChartPoints.AddXYValues(3,5);

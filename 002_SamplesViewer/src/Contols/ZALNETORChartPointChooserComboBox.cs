@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using ZALNETOR.Chart;
-using ZALNETOR.Chart.DevUser;
-using ZALNETOR.Chart.Formulas;
 using SamplesViewerEngine;
 
 namespace SamplesViewer.Contols

@@ -1,0 +1,163 @@
+using System;
+using System.Collections;
+
+namespace ZALNETOR.Chart
+{
+	/// <summary>
+	/// The points of a series.
+	/// </summary>
+	public class ChartPointsCollection : ICollection
+	{
+		private Series m_series;
+		private ArrayList m_points = new ArrayList();
+
+		internal ChartPointsCollection(Series series)
+		{
+			m_series = series;
+		}
+
+		/// <summary>
+		/// Number of points
+		/// </summary>
+		public int Count
+		{
+			get { return m_points.Count; }
+		}
+
+		/// <summary>
+		/// The point at the given index
+		/// </summary>
+		public ChartPoint this[int index]
+		{
+			get { return (ChartPoint)m_points[index]; }
+		}
+
+		/// <summary>
+		/// The first point with the given X value, or null
+		/// </summary>
+		public ChartPoint this[float xValue]
+		{
+			get
+			{
+				foreach (ChartPoint point in m_points)
+				{
+					if (point.XValue == xValue)
+						return point;
+				}
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// The first point whose first Y value is the given one, or null
+		/// </summary>
+		public ChartPoint GetByYValue(float yValue)
+		{
+			foreach (ChartPoint point in m_points)
+			{
+				if (point.YValues[0] == yValue)
+					return point;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Adds a point; returns its index.
+		/// </summary>
+		public int Add(ChartPoint point)
+		{
+			int index = AddInner(point);
+			Update();
+			return index;
+		}
+
+		/// <summary>
+		/// Adds points.
+		/// </summary>
+		public void AddRange(ChartPoint[] points)
+		{
+			foreach (ChartPoint point in points)
+			{
+				AddInner(point);
+			}
+			Update();
+		}
+
+		/// <summary>
+		/// Adds a point with the given X value and Y value(s).
+		/// </summary>
+		public void AddXYValues(float x, params float[] y)
+		{
+			ChartPoint point = new ChartPoint();
+			point.xValue = x;
+			point.SetYValues((y == null || y.Length == 0) ? new float[1] : (float[])y.Clone());
+			Add(point);
+		}
+
+		/// <summary>
+		/// Removes all points.
+		/// </summary>
+		public void Clear()
+		{
+			foreach (ChartPoint point in m_points)
+			{
+				point.Points = null;
+			}
+			m_points.Clear();
+			m_series.BoundedRect = RelativeRectangle.Empty;
+			Update();
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return m_points.GetEnumerator();
+		}
+
+		public bool IsSynchronized
+		{
+			get { return m_points.IsSynchronized; }
+		}
+
+		public object SyncRoot
+		{
+			get { return m_points.SyncRoot; }
+		}
+
+		public void CopyTo(Array array, int index)
+		{
+			m_points.CopyTo(array, index);
+		}
+
+		internal Series Series
+		{
+			get { return m_series; }
+		}
+
+		/// <summary>
+		/// Adds a point and includes it in the bounds of the series, without repainting.
+		/// </summary>
+		private int AddInner(ChartPoint point)
+		{
+			point.Points = this;
+			point.SetYValues(point.yValues);
+			// IncludePoint starts the bounds at the first point while the collection is still empty.
+			RelativeRectangle bounds = (m_series.ChartType == ChartType.Bar)
+				? RelativeRectangle.IncludePoint(m_series.BoundedRect, point.yValues[0], point.xValue, m_series)
+				: RelativeRectangle.IncludePoint(m_series.BoundedRect, point.xValue, point.yValues[0], m_series);
+			int index = m_points.Add(point);
+			m_series.BoundedRect = bounds;
+			return index;
+		}
+
+		/// <summary>
+		/// Repaints the chart of the series, if it is in one.
+		/// </summary>
+		internal void Update()
+		{
+			if (m_series.SeriesCollection == null || m_series.SeriesCollection.Chart == null)
+				return;
+			m_series.SeriesCollection.Chart.RecalculatePositions();
+			m_series.SeriesCollection.Chart.InvalidateInner();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace SamplesViewerEngine
+{
+	/// <summary>
+	/// Marks a sample that the viewer lists; it gives its SampleInfo from a public static GetSampleInfo().
+	/// </summary>
+	public interface IChartSample
+	{
+	}
+}
