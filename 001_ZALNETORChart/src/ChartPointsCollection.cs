@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 
 namespace ZALNETOR.Chart
 {
@@ -140,12 +141,9 @@ namespace ZALNETOR.Chart
 		{
 			point.Points = this;
 			point.SetYValues(point.yValues);
-			// IncludePoint starts the bounds at the first point while the collection is still empty.
-			RelativeRectangle bounds = (m_series.ChartType == ChartType.Bar)
-				? RelativeRectangle.IncludePoint(m_series.BoundedRect, point.yValues[0], point.xValue, m_series)
-				: RelativeRectangle.IncludePoint(m_series.BoundedRect, point.xValue, point.yValues[0], m_series);
 			int index = m_points.Add(point);
-			m_series.BoundedRect = bounds;
+			// as the ChartType setter does: bounds of all points, 0 included for the column, bar and area types
+			m_series.BoundedRect = RelativeRectangle.ReIncludePoint(m_series.BoundedRect, PointF.Empty, new PointF(point.xValue, point.yValues[0]), m_series);
 			return index;
 		}
 

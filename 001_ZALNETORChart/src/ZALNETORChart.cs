@@ -381,20 +381,27 @@ namespace ZALNETOR.Chart
 				InvalidateInner();
 				return;
 			}
-			string text = null;
-			foreach (ToolTipInfo info in m_toolTips.Values)
-			{
-				if (info.Region != null && info.Text != string.Empty && info.Region.IsVisible(e.Location))
-				{
-					text = info.Text;
-					break;
-				}
-			}
+			string text = GetToolTipText(e.Location);
 			if (text != m_shownToolTip)
 			{
 				m_shownToolTip = text;
 				m_toolTip.SetToolTip(this, text);
 			}
+		}
+
+		/// <summary>
+		/// Gets the tool tip text of the point whose region holds the location, or null.
+		/// </summary>
+		internal string GetToolTipText(Point location)
+		{
+			foreach (ToolTipInfo info in m_toolTips.Values)
+			{
+				if (info.Region != null && info.Text != string.Empty && info.Region.IsVisible(location))
+				{
+					return info.Text;
+				}
+			}
+			return null;
 		}
 
 		private static void ScrollAxis(Axis axis, float shift)

@@ -1,0 +1,136 @@
+using System;
+using System.Drawing;
+using ZALNETOR.Chart;
+using Xunit;
+
+public class ChartTests
+{
+	internal static ZALNETORChart NewChart()
+	{
+		ZALNETORChart chart = new ZALNETORChart();
+		chart.Size = new Size(400, 300);
+		chart.Title.IsVisible = false;
+		return chart;
+	}
+
+	internal static Bitmap Draw(ZALNETORChart chart)
+	{
+		Bitmap bitmap = new Bitmap(chart.Width, chart.Height);
+		chart.DrawToBitmap(bitmap, new Rectangle(0, 0, chart.Width, chart.Height));
+		return bitmap;
+	}
+
+	static bool HasColourNear(Bitmap bitmap, PointF p, Func<Color, bool> match)
+	{
+		for (int x = (int)p.X - 2; x <= (int)p.X + 2; x++)
+			for (int y = (int)p.Y - 2; y <= (int)p.Y + 2; y++)
+				if (match(bitmap.GetPixel(x, y)))
+					return true;
+		return false;
+	}
+
+	static bool IsRed(Color c) { return c.R > 180 && c.G < 90 && c.B < 90; }
+	static bool IsBlue(Color c) { return c.B > 180 && c.R < 90 && c.G < 90; }
+
+	[Theory]
+	[InlineData(ChartType.Point)]
+	[InlineData(ChartType.Line)]
+	[InlineData(ChartType.Column)]
+	[InlineData(ChartType.Bar)]
+	[InlineData(ChartType.Area)]
+	[InlineData(ChartType.Spline)]
+	[InlineData(ChartType.SplineArea)]
+	[InlineData(ChartType.StepLine)]
+	public void EachChartTypeShowsItsColourWhereItsPointsAre(ChartType type)
+	{
+		ZALNETORChart chart = NewChart();
+		Series series = chart["S"];
+		series.ChartType = type;
+		series.Color = Color.Red;
+		series.Marker.Color = Color.Red;
+		series.Borders.Width = 3;
+		series.ShadowStyle.IsVisible = false;
+		chart.WorkArea.AxisX.Margin = chart.WorkArea.AxisY.Margin = true;
+		float[] ys = { 2, 5, 3, 6 };
+		for (int i = 0; i < ys.Length; i++)
+			series.ChartPoints.AddXYValues(i + 1, ys[i]);
+
+		Bitmap bitmap = Draw(chart);
+		foreach (ChartPoint point in series.ChartPoints)
+		{
+			PointF p = type == ChartType.Bar
+				? BaseRenderer.GetAbsoluteCoordinates(point.yValuesEmpty[0], point.XValue, series)
+				: BaseRenderer.GetAbsoluteCoordinates(point, series);
+			Assert.True(HasColourNear(bitmap, p, IsRed), type + " at " + p);
+		}
+	}
+
+	[Fact]
+	public void HiddenSeriesIsNotDrawnAndLeavesTheLegend()
+	{
+		ZALNETORChart chart = NewChart();
+		chart["Red"].Color = Color.Red;
+		chart["Blue"].Color = Color.Blue;
+		chart["Red"].ChartType = chart["Blue"].ChartType = ChartType.Column;
+		for (int i = 1; i < 5; i++)
+		{
+			chart["Red"].ChartPoints.AddXYValues(i, i);
+			chart["Blue"].ChartPoints.AddXYValues(i, 5 - i);
+		}
+		Assert.True(CountPixels(Draw(chart), IsBlue) > 0);
+		float legendHeight = chart.Legend.WorkRect.Height;
+
+		chart["Blue"].IsVisible = false;
+
+		Assert.Equal(0, CountPixels(Draw(chart), IsBlue));
+		Assert.True(CountPixels(Draw(chart), IsRed) > 0);
+		Assert.True(chart.Legend.WorkRect.Height < legendHeight);
+	}
+
+	static int CountPixels(Bitmap bitmap, Func<Color, bool> match)
+	{
+		int count = 0;
+		for (int x = 0; x < bitmap.Width; x++)
+			for (int y = 0; y < bitmap.Height; y++)
+				if (match(bitmap.GetPixel(x, y)))
+					count++;
+		return count;
+	}
+
+	[Theory]
+	[InlineData(EmptyChartPointType.Zero, 0f)]
+	[InlineData(EmptyChartPointType.Average, 4f)]
+	public void EmptyPointLandsWhereItsRulePutsIt(EmptyChartPointType rule, float expected)
+	{
+		ZALNETORChart chart = NewChart();
+		Series series = chart["S"];
+		series.ChartType = ChartType.Line;
+		series.ChartPoints.AddXYValues(1, 2);
+		series.ChartPoints.AddXYValues(2, 10);
+		series.ChartPoints.AddXYValues(3, 6);
+		series.ChartPoints[1].Empty = true;
+		series.EmptyPointType = rule;
+
+		Draw(chart);
+
+		Assert.Equal(expected, series.ChartPoints[1].yValuesEmpty[0]);
+		Assert.Equal(10f, series.ChartPoints[1].YValues[0]);
+	}
+
+	[Fact]
+	public void SeriesPropertiesAreCheckedAgainstTheirLimits()
+	{
+		Series series = NewChart()["S"];
+
+		series.Properties = "SplineTension=20;SideBySideDrawing=false";
+		Assert.Equal("20", series[ChartTypeProperties.SplineTension]);
+		Assert.False(series.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing));
+
+		Assert.Throws<UnsupportedPropertyException>(() => series["Colour"] = "1");
+		Assert.Throws<PropertyOutOfBoundaryException>(() => series[ChartTypeProperties.SplineTension] = "41");
+		Assert.Throws<PropertyOutOfBoundaryException>(() => series[ChartTypeProperties.RelativePointWidth] = "wide");
+		Assert.Throws<PropertyOutOfBoundaryException>(() => series[ChartTypeProperties.SideBySideDrawing] = "maybe");
+		Assert.Throws<Exception>(() => series.Properties = "SplineTension");
+		Assert.Equal("20", series[ChartTypeProperties.SplineTension]);
+	}
+}
