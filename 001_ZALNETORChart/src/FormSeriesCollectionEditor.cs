@@ -135,6 +135,7 @@ namespace ZALNETOR.Chart
 		{
 			listSeries.DisplayMember = string.Empty;
 			listSeries.DisplayMember = "Caption";
+			listSeries.Refresh(); // Mono does not redraw on DisplayMember without a DataSource
 		}
 	}
 }

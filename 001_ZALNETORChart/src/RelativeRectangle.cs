@@ -358,7 +358,10 @@ namespace ZALNETOR.Chart
 				return result;
 			result.X = p[0].X;
 			result.Y = p[0].Y;
-			return IncludePoints(result, p, series);
+			result = IncludePoints(result, p, series);
+			if(series.ChartType == ChartType.SplineArea)	// Puts 0 on the border of rectangle, as ReIncludePointY does.
+				result = IncludePoint(result, p[0].X, 0, series);
+			return result;
 		}
 	}
 }

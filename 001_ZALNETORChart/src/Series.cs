@@ -350,6 +350,7 @@ namespace ZALNETOR.Chart
 		/// </summary>
 		[
 		DefaultValueAttribute(null),
+		Browsable(false),
 		System.ComponentModel.Category("Data"),
 		Description("Source data for the series")
 		]

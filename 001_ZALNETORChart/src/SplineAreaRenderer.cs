@@ -58,7 +58,7 @@ namespace ZALNETOR.Chart
 					if(series.ShadowStyle.IsVisible)
 						g.FillPath(brShadow, gpTheSingle);					
 					g.FillPath(brLine, gpPath);
-					g.DrawPath(new Pen(brLine), gpPath);
+					g.DrawPath(series.GetPen(), gpPath);
 				}
 
 			}

@@ -10,7 +10,7 @@ namespace ZALNETOR.Chart
 			BaseRenderer.RenderSeries (series, g);
 
 			if (series.ShadowStyle.IsVisible) {
-				using (Pen pen = series.GetOpacityPen ()) {
+				using (Pen pen = series.GetShadowPen ()) {
 					pen.StartCap = LineCap.Triangle;
 					pen.EndCap = LineCap.Triangle;
 

@@ -317,6 +317,7 @@ namespace ZALNETOR.Chart
 				case ".png": format = ImageFormat.Png; break;
 				case ".gif": format = ImageFormat.Gif; break;
 				case ".tif": case ".tiff": format = ImageFormat.Tiff; break;
+				// GDI+ (and libgdiplus) has no WMF/EMF encoder: Image.Save writes these two as PNG data.
 				case ".wmf": format = ImageFormat.Wmf; break;
 				case ".emf": format = ImageFormat.Emf; break;
 				default:

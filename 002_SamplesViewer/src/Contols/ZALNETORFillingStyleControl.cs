@@ -177,7 +177,7 @@ namespace SamplesViewer.Contols
 			this.zalnetorOpacityTrackBar1.Size = new System.Drawing.Size(121, 27);
 			this.zalnetorOpacityTrackBar1.TabIndex = 5;
 			this.zalnetorOpacityTrackBar1.TickStyle = System.Windows.Forms.TickStyle.None;
-			this.zalnetorOpacityTrackBar1.Value = 50;
+			this.zalnetorOpacityTrackBar1.Value = 100;
 			// 
 			// ZALNETORFillingStyleControl
 			// 
