@@ -386,7 +386,14 @@ namespace ZALNETOR.Chart
 			if (text != m_shownToolTip)
 			{
 				m_shownToolTip = text;
-				m_toolTip.SetToolTip(this, text);
+				if (text == null)
+				{
+					m_toolTip.Hide(this);
+				}
+				else
+				{
+					m_toolTip.Show(text, this, e.X + 12, e.Y + 12);
+				}
 			}
 		}
 
