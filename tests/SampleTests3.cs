@@ -105,35 +105,7 @@ public class SampleTests3
 	}
 
 	[Fact]
-	public void ChartPrinterSamplePrintsItsChart()
-	{
-		using (ChartPrinterSample sample = new ChartPrinterSample())
-		using (Bitmap page = new Bitmap(850, 1100))
-		{
-			PrintPage(sample.zalnetorChart.Printer, page);
-			PointF p = BaseRenderer.GetAbsoluteCoordinates(2f, 3.5f, sample.zalnetorChart["Series1"]);
-			Color c = page.GetPixel((int)p.X, (int)p.Y);
-			Assert.True(c.G > c.R + 50 && c.G > c.B + 50);	// the green line from (1, 2) to (3, 5)
-		}
-	}
-
-	[Fact]
-	public void ImageExportSampleSavesItsChartAsWmf()
-	{
-		using (ImageExportSample sample = new ImageExportSample())
-		{
-			string file = Path.Combine(Path.GetTempPath(), "SampleTests3.wmf");
-			sample.zalnetorChart.SaveImage(file);
-			using (Bitmap image = new Bitmap(file))
-			{
-				Assert.Equal(sample.zalnetorChart.ClientSize, image.Size);
-			}
-			File.Delete(file);
-		}
-	}
-
-	[Fact]
-	public void SaveImageWritesTheChartInTheFormatOfTheExtension()
+	public void ImageExportSampleSavesItsChartInTheFormatOfTheExtension()
 	{
 		using (ImageExportSample sample = new ImageExportSample())
 		using (Bitmap shot = (Bitmap)sample.zalnetorChart.Snapshot)
@@ -161,9 +133,9 @@ public class SampleTests3
 	}
 
 	[Fact]
-	public void PrinterPageHandlerDrawsTheChartSnapshotOnThePage()
+	public void ChartPrinterSamplePrintsTheChartSnapshotOnThePage()
 	{
-		using (ImageExportSample sample = new ImageExportSample())
+		using (ChartPrinterSample sample = new ChartPrinterSample())
 		using (Bitmap shot = (Bitmap)sample.zalnetorChart.Snapshot)
 		using (Bitmap page = new Bitmap(850, 1100))
 		{
