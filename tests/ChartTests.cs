@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using ZALNETOR.Chart;
 using Xunit;
+using static TestHelpers;
 
 public class ChartTests
 {
@@ -85,16 +86,6 @@ public class ChartTests
 		Assert.Equal(0, CountPixels(Draw(chart), IsBlue));
 		Assert.True(CountPixels(Draw(chart), IsRed) > 0);
 		Assert.True(chart.Legend.WorkRect.Height < legendHeight);
-	}
-
-	static int CountPixels(Bitmap bitmap, Func<Color, bool> match)
-	{
-		int count = 0;
-		for (int x = 0; x < bitmap.Width; x++)
-			for (int y = 0; y < bitmap.Height; y++)
-				if (match(bitmap.GetPixel(x, y)))
-					count++;
-		return count;
 	}
 
 	[Theory]

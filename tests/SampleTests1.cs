@@ -8,33 +8,10 @@ using SamplesViewer;
 using SamplesViewer.Contols;
 using ZALNETOR.Chart;
 using Xunit;
+using static TestHelpers;
 
 public class SampleTests1
 {
-	static T Field<T>(object o, string name)
-	{
-		return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-	}
-
-	/// <summary>The colour the chart draws now at the value-space point (x, y) of the series' axes.</summary>
-	static Color Pixel(Series series, float x, float y)
-	{
-		Bitmap snapshot = (Bitmap)series.SeriesCollection.Chart.Snapshot;
-		PointF p = BaseRenderer.GetAbsoluteCoordinates(x, y, series);
-		return snapshot.GetPixel((int)p.X, (int)p.Y);
-	}
-
-	static int CountPixels(Image image, Func<Color, bool> match)
-	{
-		Bitmap bitmap = (Bitmap)image;
-		int count = 0;
-		for (int x = 0; x < bitmap.Width; x++)
-			for (int y = 0; y < bitmap.Height; y++)
-				if (match(bitmap.GetPixel(x, y)))
-					count++;
-		return count;
-	}
-
 	static int CountColours(Image image)
 	{
 		Bitmap bitmap = (Bitmap)image;

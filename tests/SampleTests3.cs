@@ -8,30 +8,10 @@ using System.Windows.Forms;
 using SamplesViewer;
 using ZALNETOR.Chart;
 using Xunit;
+using static TestHelpers;
 
 public class SampleTests3
 {
-	static T Field<T>(object o, string name)
-	{
-		return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-	}
-
-	/// <summary>Calls a private method (an event handler) of o.</summary>
-	static void Call(object o, string name, params object[] args)
-	{
-		o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-	}
-
-	/// <summary>The colour the chart draws now at the value-space point (x, y) of the series' axes, dx pixels to the right.</summary>
-	static Color Pixel(Series series, float x, float y, int dx = 0)
-	{
-		using (Bitmap snapshot = (Bitmap)series.SeriesCollection.Chart.Snapshot)
-		{
-			PointF p = BaseRenderer.GetAbsoluteCoordinates(x, y, series);
-			return snapshot.GetPixel((int)p.X + dx, (int)p.Y);
-		}
-	}
-
 	[Fact]
 	public void SeriesAppearanceSampleDrawsItsColumnsFromZero()
 	{
