@@ -25,19 +25,6 @@ namespace ZALNETOR.Chart
 		}
 
 		/// <summary>
-		/// The holders (series, chart point) the property may be set on.
-		/// </summary>
-		internal PropertyHolderType Type
-		{
-			get { return m_type; }
-		}
-
-		internal int SupportedTypes
-		{
-			get { return m_supportedTypes; }
-		}
-
-		/// <summary>
 		/// Throws when the property cannot be set on the given holder; derived classes check the value too.
 		/// </summary>
 		internal virtual void CheckBoundary(string property, string value, PropertyHolderType holder)

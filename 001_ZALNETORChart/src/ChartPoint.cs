@@ -119,7 +119,7 @@ namespace ZALNETOR.Chart
 				{
 					m_empty = value;
 					if (m_points != null)
-						m_points.Update();
+						m_points.Series.Update();
 				}
 			}
 		}
@@ -217,7 +217,7 @@ namespace ZALNETOR.Chart
 			Series series = m_points.Series;
 			series.BoundedRect = RelativeRectangle.ReIncludePoint(series.BoundedRect, PointF.Empty, new PointF(xValue, yValuesEmpty[0]), series);
 			yValuesInner[0] = yValuesEmpty[0];
-			m_points.Update();
+			m_points.Series.Update();
 		}
 	}
 }

@@ -68,7 +68,7 @@ namespace ZALNETOR.Chart
 		public int Add(ChartPoint point)
 		{
 			int index = AddInner(point);
-			Update();
+			m_series.Update();
 			return index;
 		}
 
@@ -81,7 +81,7 @@ namespace ZALNETOR.Chart
 			{
 				AddInner(point);
 			}
-			Update();
+			m_series.Update();
 		}
 
 		/// <summary>
@@ -106,7 +106,7 @@ namespace ZALNETOR.Chart
 			}
 			m_points.Clear();
 			m_series.BoundedRect = RelativeRectangle.Empty;
-			Update();
+			m_series.Update();
 		}
 
 		public IEnumerator GetEnumerator()
@@ -145,17 +145,6 @@ namespace ZALNETOR.Chart
 			// as the ChartType setter does: bounds of all points, 0 included for the column, bar and area types
 			m_series.BoundedRect = RelativeRectangle.ReIncludePoint(m_series.BoundedRect, PointF.Empty, new PointF(point.xValue, point.yValues[0]), m_series);
 			return index;
-		}
-
-		/// <summary>
-		/// Repaints the chart of the series, if it is in one.
-		/// </summary>
-		internal void Update()
-		{
-			if (m_series.SeriesCollection == null || m_series.SeriesCollection.Chart == null)
-				return;
-			m_series.SeriesCollection.Chart.RecalculatePositions();
-			m_series.SeriesCollection.Chart.InvalidateInner();
 		}
 	}
 }

@@ -135,10 +135,6 @@ namespace ZALNETOR.Chart
         private ArrayList GetVisibleSeries()
         {
             ArrayList result = new ArrayList();
-            if (drawingArea.Chart.Series == null)
-            {
-                return result;
-            }
             foreach (Series series in drawingArea.Chart.Series)
             {
                 if (series.IsVisible)

@@ -522,7 +522,7 @@ namespace ZALNETOR.Chart
 
 		}
 
-		private void Update()
+		internal void Update()
 		{
 			if (this.SeriesCollection == null)
 			{

@@ -38,7 +38,7 @@ namespace ZALNETOR.Chart
 				if (value == (string)m_values[property])
 					return;
 				m_values[property] = value;
-				Update();
+				m_series.Update();
 			}
 		}
 
@@ -63,14 +63,6 @@ namespace ZALNETOR.Chart
 		internal float GetFloatValue(string property)
 		{
 			return float.Parse(this[property], NumberStyles.Float, CultureInfo.InvariantCulture);
-		}
-
-		private void Update()
-		{
-			if (m_series.SeriesCollection == null || m_series.SeriesCollection.Chart == null)
-				return;
-			m_series.SeriesCollection.Chart.RecalculatePositions();
-			m_series.SeriesCollection.Chart.InvalidateInner();
 		}
 	}
 }

@@ -249,7 +249,7 @@ namespace ZALNETOR.Chart
 		/// </summary>
 		internal void RecalculatePositions()
 		{
-			if (m_updateCount > 0 || m_series == null || ClientSize.Width <= 0 || ClientSize.Height <= 0)
+			if (m_updateCount > 0 || ClientSize.Width <= 0 || ClientSize.Height <= 0)
 			{
 				return;
 			}
