@@ -3,6 +3,9 @@ using System.Drawing;
 using System.Reflection;
 using ZALNETOR.Chart;
 
+// libgdiplus measures text through pango and fontconfig, which crash or hang when two tests draw at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>What the tests share: private members of the samples, and pixels of a chart.</summary>
 internal static class TestHelpers
 {
