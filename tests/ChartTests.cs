@@ -88,6 +88,30 @@ public class ChartTests
 		Assert.True(chart.Legend.WorkRect.Height < legendHeight);
 	}
 
+	[Fact]
+	public void LegendDockedTopWrapsItsEntriesIntoRowsWithinTheChart()
+	{
+		ZALNETORChart chart = NewChart();
+		chart.Width = 220;
+		Color[] colours = { Color.Red, Color.Blue, Color.Lime, Color.Magenta };
+		for (int i = 0; i < colours.Length; i++)
+			chart["Series " + i].Color = colours[i];
+		chart.Legend.Docking = LegendDocking.Top;
+
+		RectangleF legend = chart.Legend.WorkRect;
+		Assert.True(legend.Right <= chart.Width && legend.Bottom <= chart.WorkArea.WorkRect.Top);
+		Bitmap bitmap = Draw(chart);
+		foreach (Color colour in colours)
+		{
+			int inside = 0;
+			for (int x = (int)legend.Left; x < legend.Right; x++)
+				for (int y = (int)legend.Top; y < legend.Bottom; y++)
+					if (bitmap.GetPixel(x, y).ToArgb() == colour.ToArgb())
+						inside++;
+			Assert.True(inside > 100, colour + " has " + inside + " pixels in the legend");
+		}
+	}
+
 	[Theory]
 	[InlineData(EmptyChartPointType.Zero, 0f)]
 	[InlineData(EmptyChartPointType.Average, 4f)]

@@ -65,15 +65,27 @@ public class MouseTests
 	}
 
 	[Fact]
-	public void ToolTipTextIsFoundOverAPointOnly()
+	public void ToolTipTextIsFoundOverThePointsOfAShownSeriesOnly()
 	{
 		ZALNETORChart chart = ChartWithData();
 		Series series = chart["S"];
 		series.ToolTipText = "tip";
+		Series later = chart["Later"];
+		later.ToolTipText = "later";
+		for (int i = 1; i <= 3; i++)
+			later.ChartPoints.AddXYValues(i, 8);
 		ChartTests.Draw(chart);
 		PointF point = BaseRenderer.GetAbsoluteCoordinates(series.ChartPoints[3], series);
 
 		Assert.Equal("tip", chart.GetToolTipText(Point.Round(point)));
 		Assert.Null(chart.GetToolTipText(Point.Round(new PointF(point.X + 10, point.Y + 10))));
+		foreach (ChartPoint laterPoint in later.ChartPoints)
+			Assert.Equal("later", chart.GetToolTipText(Point.Round(BaseRenderer.GetAbsoluteCoordinates(laterPoint, later))));
+
+		PointF laterFirst = BaseRenderer.GetAbsoluteCoordinates(later.ChartPoints[0], later);
+		chart.Series.Remove(later);
+		Assert.Null(chart.GetToolTipText(Point.Round(laterFirst)));
+		series.IsVisible = false;
+		Assert.Null(chart.GetToolTipText(Point.Round(point)));
 	}
 }

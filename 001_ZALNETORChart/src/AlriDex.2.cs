@@ -213,11 +213,14 @@ namespace ZALNETOR.Chart
 			int numberOfPrinters = 0;
 			PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
 			printPreviewDialog.Document = this.Document;			
+			// Mono's preview leaves its own controller on the document (.NET Framework puts the old one back)
+			PrintController printController = this.Document.PrintController;
 			numberOfPrinters = PrinterSettings.InstalledPrinters.Count;			
 			if(numberOfPrinters != 0)
 				printPreviewDialog.ShowDialog();
 			else
 				MessageBox.Show("There is no printer installed !!!", "ERROR!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			this.Document.PrintController = printController;
 		}
 		#endregion
 

@@ -28,6 +28,8 @@ namespace ZALNETOR.Chart
         private FillingStyle m_filling;
         private LegendIndents m_indents;
         private ShadowStyle m_shadow;
+        // where each visible series' entry starts, from the legend's inner corner
+        private ArrayList m_entries = new ArrayList();
         #endregion
 
         #region Properties
@@ -150,9 +152,13 @@ namespace ZALNETOR.Chart
             return g.MeasureString("Ag", Font).Height;
         }
 
-        private void SetMeasurement()
+        /// <summary>
+        /// Lays the entries out, in rows no wider than maxWidth when docked Top or Bottom.
+        /// </summary>
+        private void SetMeasurement(float maxWidth)
         {
             m_workRect = RectangleF.Empty;
+            m_entries.Clear();
             ArrayList series = GetVisibleSeries();
             if (!IsVisible || series.Count == 0)
             {
@@ -162,36 +168,28 @@ namespace ZALNETOR.Chart
             {
                 float rowHeight = GetRowHeight(g);
                 float width = 0;
-                float height = rowHeight;
+                float x = 0;
+                float y = 0;
                 bool vertical = Docking == LegendDocking.Left || Docking == LegendDocking.Right;
                 for (int i = 0; i < series.Count; i++)
                 {
                     float entryWidth = ElementWidth + Indents.ElementsIndent + g.MeasureString(((Series)series[i]).Caption, Font).Width;
-                    if (vertical)
+                    if (i > 0 && (vertical || x + entryWidth > maxWidth - Indents.Left - Indents.Right))
                     {
-                        width = Math.Max(width, entryWidth);
+                        x = 0;
+                        y += rowHeight + Indents.ElementsIndent;
                     }
-                    else
-                    {
-                        width += entryWidth + (i > 0 ? Indents.ElementsIndent : 0);
-                    }
-                }
-                if (vertical)
-                {
-                    height = series.Count * rowHeight + (series.Count - 1) * Indents.ElementsIndent;
+                    m_entries.Add(new PointF(x, y));
+                    width = Math.Max(width, x + entryWidth);
+                    x += entryWidth + Indents.ElementsIndent;
                 }
                 m_workRect.Width = Indents.Left + width + Indents.Right;
-                m_workRect.Height = Indents.Top + height + Indents.Bottom;
+                m_workRect.Height = Indents.Top + y + rowHeight + Indents.Bottom;
             }
         }
 
         private void SetPosition()
         {
-            SetMeasurement();
-            if (m_workRect.IsEmpty)
-            {
-                return;
-            }
             float tmpWidth = drawingArea.Width;
             float tmpHeight = drawingArea.Height;
             float tmpXCorner = 0;
@@ -209,6 +207,11 @@ namespace ZALNETOR.Chart
                     tmpWidth /= 2;
                     tmpXCorner = tmpWidth;
                 }
+            }
+            SetMeasurement(tmpWidth - Indents.DockIndent * 2);
+            if (m_workRect.IsEmpty)
+            {
+                return;
             }
             m_workRect.Height = Math.Min(m_workRect.Height, tmpHeight - Indents.DockIndent * 2);
             m_workRect.Width = Math.Min(m_workRect.Width, tmpWidth - Indents.DockIndent * 2);
@@ -245,13 +248,14 @@ namespace ZALNETOR.Chart
             Borders.Draw(g, m_workRect);
 
             float rowHeight = g.MeasureString("Ag", Font).Height;
-            bool vertical = Docking == LegendDocking.Left || Docking == LegendDocking.Right;
-            float x = m_workRect.X + Indents.Left;
-            float y = m_workRect.Y + Indents.Top;
+            ArrayList visibleSeries = GetVisibleSeries();
             using (Brush textBrush = new SolidBrush(Color.Black))
             {
-                foreach (Series series in GetVisibleSeries())
+                for (int i = 0; i < m_entries.Count; i++)
                 {
+                    Series series = (Series)visibleSeries[i];
+                    float x = m_workRect.X + Indents.Left + ((PointF)m_entries[i]).X;
+                    float y = m_workRect.Y + Indents.Top + ((PointF)m_entries[i]).Y;
                     RectangleF element = new RectangleF(x, y + 2, ElementWidth, rowHeight - 4);
                     using (Brush brush = new SolidBrush(series.Color))
                     {
@@ -260,14 +264,6 @@ namespace ZALNETOR.Chart
                     g.DrawRectangle(Pens.Gray, element);
                     float textX = x + ElementWidth + Indents.ElementsIndent;
                     g.DrawString(series.Caption, Font, textBrush, textX, y);
-                    if (vertical)
-                    {
-                        y += rowHeight + Indents.ElementsIndent;
-                    }
-                    else
-                    {
-                        x = textX + g.MeasureString(series.Caption, Font).Width + Indents.ElementsIndent;
-                    }
                 }
             }
             g.ResetClip();

@@ -528,6 +528,8 @@ namespace ZALNETOR.Chart
 			{
 				return;
 			}
+			// points added after ToolTipText get its text too
+			RecalculatePositions();
 			this.SeriesCollection.Chart.RecalculatePositions();
 			this.SeriesCollection.Chart.InvalidateInner();
 		}

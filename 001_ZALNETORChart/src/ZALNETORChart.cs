@@ -402,8 +402,15 @@ namespace ZALNETOR.Chart
 		/// </summary>
 		internal string GetToolTipText(Point location)
 		{
-			foreach (ToolTipInfo info in m_toolTips.Values)
+			foreach (DictionaryEntry entry in m_toolTips)
 			{
+				ToolTipInfo info = (ToolTipInfo)entry.Value;
+				ChartPointsCollection points = ((ChartPoint)entry.Key).Points;
+				// a point of a removed, cleared or hidden series keeps its last region: it shows no text
+				if (points == null || !m_series.Contains(points.Series) || !points.Series.IsVisible)
+				{
+					continue;
+				}
 				if (info.Region != null && info.Text != string.Empty && info.Region.IsVisible(location))
 				{
 					return info.Text;
