@@ -101,15 +101,12 @@ public class ChartTests
 		RectangleF legend = chart.Legend.WorkRect;
 		Assert.True(legend.Right <= chart.Width && legend.Bottom <= chart.WorkArea.WorkRect.Top);
 		Bitmap bitmap = Draw(chart);
-		foreach (Color colour in colours)
-		{
-			int inside = 0;
-			for (int x = (int)legend.Left; x < legend.Right; x++)
-				for (int y = (int)legend.Top; y < legend.Bottom; y++)
-					if (bitmap.GetPixel(x, y).ToArgb() == colour.ToArgb())
-						inside++;
-			Assert.True(inside > 100, colour + " has " + inside + " pixels in the legend");
-		}
+		using (Bitmap inLegend = bitmap.Clone(Rectangle.Truncate(legend), bitmap.PixelFormat))
+			foreach (Color colour in colours)
+			{
+				int inside = CountPixels(inLegend, c => c.ToArgb() == colour.ToArgb());
+				Assert.True(inside > 100, colour + " has " + inside + " pixels in the legend");
+			}
 	}
 
 	[Theory]
