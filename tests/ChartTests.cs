@@ -88,6 +88,51 @@ public class ChartTests
 		Assert.True(chart.Legend.WorkRect.Height < legendHeight);
 	}
 
+	[Theory]
+	[InlineData(ChartType.Column)]
+	[InlineData(ChartType.Bar)]
+	public void SideBySideBarsNarrowedByMaxPixelWidthStayCentredOnTheirX(ChartType type)
+	{
+		ZALNETORChart chart = NewChart();
+		Series red = chart["Red"], blue = chart["Blue"];
+		red.Color = Color.Red;
+		blue.Color = Color.Blue;
+		foreach (Series series in new[] { red, blue })
+		{
+			series.ChartType = type;
+			series.ShadowStyle.IsVisible = false;
+			series[ChartTypeProperties.MaxPixelPointWidth] = "10";
+			for (int x = 1; x < 4; x++)
+				series.ChartPoints.AddXYValues(x, 4);
+		}
+
+		Bitmap bitmap = Draw(chart);
+		// the pair of 10 pixel bars at x = 2 stands 5 pixels to either side of it, half way up (a bar's x runs down)
+		PointF p = BaseRenderer.GetAbsoluteCoordinates(2, 2, red);
+		Size step = type == ChartType.Bar ? new Size(0, 5) : new Size(5, 0);
+		Assert.True(IsRed(bitmap.GetPixel((int)p.X - step.Width, (int)p.Y - step.Height)));
+		Assert.True(IsBlue(bitmap.GetPixel((int)p.X + step.Width, (int)p.Y + step.Height)));
+	}
+
+	[Fact]
+	public void SeriesMadeAtRuntimeTakesItsSettingsBeforeItJoinsAChart()
+	{
+		ZALNETORChart chart = NewChart();
+		chart["Shown"].ChartPoints.AddXYValues(1, 1);
+		Series series = new Series();
+		series.Caption = "Runtime";
+		series.Color = Color.Blue;
+		series.ChartPoints.AddXYValues(2, 3);
+		series.ToolTipText = "tip";
+		series.IsVisible = false;
+		Assert.Equal("Runtime", series.ToString());
+
+		chart.Series.Add(series);
+
+		Assert.Same(series, chart["Runtime"]);
+		Assert.Equal(0, CountPixels(Draw(chart), IsBlue));
+	}
+
 	[Fact]
 	public void LegendDockedTopWrapsItsEntriesIntoRowsWithinTheChart()
 	{

@@ -45,6 +45,8 @@ namespace ZALNETOR.Chart
 				if(minPixelWidth > 0 || maxPixelWidth > 0)
 				{
 					widthOnX = GetCorrectWidth(widthOnX, minPixelWidth, maxPixelWidth);
+					onePointWidth = sideBySide ? widthOnX * series.Count : widthOnX;
+					sliderSideBySide = sideBySide ? seriesIndex * widthOnX : 0;
 				}
 				for(int pointIndex = 0; pointIndex < s.ChartPoints.Count; pointIndex++)
 				{		
@@ -221,6 +223,7 @@ namespace ZALNETOR.Chart
 			else
 				MessageBox.Show("There is no printer installed !!!", "ERROR!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			this.Document.PrintController = printController;
+			printPreviewDialog.Dispose();
 		}
 		#endregion
 

@@ -104,6 +104,7 @@ namespace ZALNETOR.Chart
                     {
                         GraphicsPath pathShadow = AreaRenderer.GetAreaPath(list, true, series);
                         g.FillPath(shBrush, pathShadow);
+                        pathShadow.Dispose();
                     }
                     finally
                     {
@@ -121,6 +122,8 @@ namespace ZALNETOR.Chart
                         {
                             if (point.Empty)
                             {
+                                pen.Dispose();
+                                fillBrush.Dispose();
                                 pen = series.GetEmptyPen();
                                 fillBrush = series.GetEmptyBrush();
                                 break;
@@ -132,6 +135,7 @@ namespace ZALNETOR.Chart
                 g.DrawPath(pen, path);
                 fillBrush.Dispose();
                 pen.Dispose();
+                path.Dispose();
             }
         }
 
@@ -204,7 +208,7 @@ namespace ZALNETOR.Chart
             m_splineTension = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.SplineTension);
             PointF[] dPoints = new PointF[series.ChartPoints.Count];
             PointF[] dPointsMax = new PointF[series.ChartPoints.Count];
-            GraphicsPath splPath = new GraphicsPath();
+            GraphicsPath splPath = null;
             if (series.ShadowStyle.IsVisible)
             {
                 splPath = GetRangedAreaGraphicPath(series, m_splineTension, true, true);
@@ -212,6 +216,7 @@ namespace ZALNETOR.Chart
                 {
                     g.FillPath(shBrush, splPath);
                 }
+                splPath.Dispose();
             }
             splPath = GetRangedAreaGraphicPath(series, m_splineTension, true, false);
             using (SolidBrush fillBrush = new SolidBrush(series.Color))

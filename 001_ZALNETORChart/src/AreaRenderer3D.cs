@@ -47,7 +47,8 @@ namespace ZALNETOR.Chart
                     }
                     if (point.Empty || point2.Empty)
                     {
-                        areaColor = ser.GetEmptyPen().Color;
+                        using (Pen emptyPen = ser.GetEmptyPen())
+                            areaColor = emptyPen.Color;
                         Mesh tempLine = Mesh.LineArea(areaVectors, areaColor, FillType.Wire, Math3D.IdentityMatrix3D(), pointWidth, ser.BoundedRect.Bottom, PlaneCoordinates);
                         device.GetMeshChain().AddMesh(tempLine);
                     }
@@ -60,7 +61,8 @@ namespace ZALNETOR.Chart
                     ChartPoint3D.Draw3D(device, point, (i * (pointGap + pointWidth) + pointWidth));
                     j = point_index;
                 }
-                ChartPoint3D.Draw3D(device, ser.ChartPoints[(j + 1)], i * (pointGap + ser.Marker.Size));
+                if (ser.ChartPoints.Count > 0)
+                    ChartPoint3D.Draw3D(device, ser.ChartPoints[ser.ChartPoints.Count - 1], (i * (pointGap + pointWidth) + pointWidth));
                 i = (i + 1);
                 serCounter = i;
             }

@@ -302,6 +302,7 @@ namespace ZALNETOR.Chart
 				InscribeAtLeft(minLabel, new SizeF(tempSize.Width/2, tempSize.Height));
 				tempSize = g.MeasureString(Convert.ToString(maxLabel), MajorTick.Label.Font);
 				InscribeAtRight(maxLabel, new SizeF(tempSize.Width/2, tempSize.Height));
+				g.Dispose();
 			}
 		}
 
@@ -364,6 +365,7 @@ namespace ZALNETOR.Chart
 		{
 			Graphics g = Graphics.FromHwnd(m_workArea.DrawArea.Chart.Handle);
 			SizeF titleSize = g.MeasureString(TitleInner.Text, TitleInner.Font);
+			g.Dispose();
 			float totalTitleHeigh = (float)(titleSize.Width *
 				Math.Abs((float)Math.Sin(TitleInner.TextAngle * Math.PI / 180.0)) +
 				titleSize.Height * Math.Abs((float)Math.Cos(TitleInner.TextAngle * Math.PI / 180.0)));

@@ -244,6 +244,7 @@ namespace ZALNETOR.Chart
                 SizeF endTickCurrLabelSize = g.MeasureString(Convert.ToString(endTickVal), MajorTick.Label.Font);
                 InscribeAtBottom(startTickVal, new SizeF(startTickCurrLabelSize.Width/2, startTickCurrLabelSize.Height));
                 InscribeAtTop(endTickVal, new SizeF(endTickCurrLabelSize.Width/2, endTickCurrLabelSize.Height));
+                g.Dispose();
             }
             else
                 if(MajorTick.Label.TextAngle > 0) InscribeAtTop(endTickVal, startTickSize);    
@@ -273,7 +274,7 @@ namespace ZALNETOR.Chart
         private void InscribeAtTop(float labelPos, SizeF labelSize)
         {
             float topTickPos = ToAbsolutePosition(labelPos);
-            float topTickLbl = (float)((float)labelSize.Width * Math.Sin(MajorTick.Label.TextAngle * Math.PI/180));
+            float topTickLbl = (float)Math.Abs((float)labelSize.Width * Math.Sin(MajorTick.Label.TextAngle * Math.PI/180));
 
             if(topTickPos - topTickLbl < m_workArea.WorkRect.Top - m_workArea.Indents.Top)
             {
@@ -298,6 +299,7 @@ namespace ZALNETOR.Chart
         {
             Graphics g = Graphics.FromHwnd(m_workArea.DrawArea.Chart.Handle);
             SizeF titleSize = g.MeasureString(TitleInner.Text, TitleInner.Font);
+            g.Dispose();
             float titleHeight = (float)(titleSize.Width * Math.Abs((float)Math.Cos(TitleInner.TextAngle * Math.PI/180)) +
                 										titleSize.Height * Math.Abs((float)Math.Sin(TitleInner.TextAngle * Math.PI/180)));
             m_workArea.AxisX.StartValue += titleHeight;

@@ -45,6 +45,8 @@ namespace ZALNETOR.Chart
 				
 				if (minWidth > 0 || maxWidth > 0) {
 					pointWidth = GetCorrectWidth (pointWidth, minWidth, maxWidth);
+					categoryWidth = sideBySideDrawing ? pointWidth * series.Count : pointWidth;
+					pointMargin = sideBySideDrawing ? currentSeries * pointWidth : 0f;
 				}
 
 				for (int i = 0; i < currentSer.ChartPoints.Count; i ++)
@@ -73,12 +75,9 @@ namespace ZALNETOR.Chart
 						}
 					}
 					
-					Brush brush = new SolidBrush (currentSer.Color);
-					
-					if (point.Empty)
-						brush = currentSer.GetEmptyBrush ();
-					
-					g.FillRectangle (brush, bar);
+					using (Brush brush = point.Empty ? currentSer.GetEmptyBrush () : new SolidBrush (currentSer.Color)) {
+						g.FillRectangle (brush, bar);
+					}
 					
 					using (Pen pen = currentSer.GetPen()) {
 						g.DrawRectangle (pen, bar);

@@ -21,6 +21,7 @@ namespace ZALNETOR.Chart
 				if(Host==null)
 				{
 					System.Windows.Forms.MessageBox.Show("NULl");
+					return value;
 				}
 
 				if(fds.ShowDialog()== System.Windows.Forms.DialogResult.OK)

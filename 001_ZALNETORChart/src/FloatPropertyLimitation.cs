@@ -23,7 +23,7 @@ namespace ZALNETOR.Chart
 
 			float result;
 			if (!float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result)
-				|| result < m_start || result > m_end)
+				|| !(result >= m_start && result <= m_end))
 				throw new PropertyOutOfBoundaryException("Property " + property + " expects a number from "
 					+ m_start.ToString(CultureInfo.InvariantCulture) + " to " + m_end.ToString(CultureInfo.InvariantCulture) + ".");
 		}

@@ -10,14 +10,17 @@ namespace ZALNETOR.Chart
             System.Drawing.Image image = new Bitmap(1000, 1000);
             System.Drawing.Graphics g = Graphics.FromImage(image);
             SizeF stringSize = g.MeasureString(label.Text, label.Font, 1000, StringFormat.GenericDefault);
-            float width = stringSize.Width * (float)Math.Cos(label.TextAngle / 180.0 * Math.PI) + stringSize.Height * (float)Math.Sin(label.TextAngle / 180.0 * Math.PI);
-            float height = stringSize.Width * (float)Math.Sin(label.TextAngle / 180.0 * Math.PI) + stringSize.Height * (float)Math.Cos(label.TextAngle / 180.0 * Math.PI);
+            g.Dispose();
+            image.Dispose();
+            float width = stringSize.Width * Math.Abs((float)Math.Cos(label.TextAngle / 180.0 * Math.PI)) + stringSize.Height * Math.Abs((float)Math.Sin(label.TextAngle / 180.0 * Math.PI));
+            float height = stringSize.Width * Math.Abs((float)Math.Sin(label.TextAngle / 180.0 * Math.PI)) + stringSize.Height * Math.Abs((float)Math.Cos(label.TextAngle / 180.0 * Math.PI));
             if (width != 0f && height != 0f)
             {
                 Image _bitmap = new Bitmap((int)width, (int)height);
                 Graphics g2 = Graphics.FromImage(_bitmap);
                 Graphics3D g3 = new Graphics3D(g2);
                 label.DrawCentreRotatedString(g3, 0f, 0f);
+                g2.Dispose();
                 device.AddBillboard(center, _bitmap);
             }
         }

@@ -25,7 +25,8 @@ namespace ZALNETOR.Chart
                 {
                     point = ser.ChartPoints[point_index];
                     point2 = ser.ChartPoints[(point_index + 1)];
-                    lineColor = ser.GetOpacityPen().Color;
+                    using (Pen opacityPen = ser.GetOpacityPen())
+                        lineColor = opacityPen.Color;
                     FillType lineFillType = FillType.Fill;
                     float lineSize = ser.BordersInner.Width;
                     float lineHalfSize = (lineSize / 2);
@@ -53,7 +54,8 @@ namespace ZALNETOR.Chart
                     ChartPoint3D.Draw3D(device, point, (i * (pointGap + lineSize) + lineHalfSize));
                     j = point_index;
                 }
-                ChartPoint3D.Draw3D(device, ser.ChartPoints[(j + 1)], i * (pointGap + ser.Marker.Size) + ser.Marker.Size/2);
+                if (ser.ChartPoints.Count > 0)
+                    ChartPoint3D.Draw3D(device, ser.ChartPoints[ser.ChartPoints.Count - 1], i * (pointGap + ser.BordersInner.Width) + ser.BordersInner.Width / 2);
                 i = (i + 1);
                 serCounter = i;
             }

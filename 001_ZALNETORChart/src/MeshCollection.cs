@@ -13,6 +13,7 @@ namespace ZALNETOR.Chart
 		
 		private Hashtable Name2Index = new Hashtable ();
 		private Hashtable Index2Mesh = new Hashtable ();
+		private int NextIndex = 0;
 		
 		public MeshCollection()
 		{
@@ -20,13 +21,13 @@ namespace ZALNETOR.Chart
 
 		public void AddMesh (string name, Mesh mesh)
 		{
-			this.Name2Index.Add (name, this.Name2Index.Count);
-			this.Index2Mesh.Add (Index2Mesh.Count, mesh);
+			this.Name2Index.Add (name, NextIndex);
+			this.Index2Mesh.Add (NextIndex++, mesh);
 		}
 		
 		public void AddMesh (Mesh mesh)
 		{
-			this.AddMesh ("Mesh" + this.Name2Index.Count.ToString(), mesh);
+			this.AddMesh ("Mesh" + NextIndex.ToString(), mesh);
 		}
 		
 		public Mesh GetMesh (string name)

@@ -19,8 +19,10 @@ namespace ZALNETOR.Chart
                 using (Pen p = series.GetPen())
                 {
                     g.DrawPath(p, path);
+                    path.Dispose();
                     path = GetPathForAdditionalAxes(series);
                     g.DrawPath(p, path);
+                    path.Dispose();
                 }
             }
         }
@@ -60,14 +62,14 @@ namespace ZALNETOR.Chart
             float angle = 270 * (float)radiansTransformer;
             GraphicsPath path = new GraphicsPath();
 
-            PointF[] points = new PointF[series.ChartPoints.Count];
+            PointF[] points = new PointF[series.ChartPoints.Count + 1];
             float radius = maxsize / 2;
             for (int i = 0; i < series.ChartPoints.Count; ++i)
             {
                 PointF nextpoint = new PointF(center.X + (float)(Math.Cos(angle) * radius), center.Y + (float)(Math.Sin(angle) * radius));
                 path.AddLine(center, nextpoint);
                 points[i] = nextpoint;
-                if (i == 0) points[series.ChartPoints.Count - 1] = nextpoint;
+                if (i == 0) points[series.ChartPoints.Count] = nextpoint;
                 angle += angelsize;
             }
             path.AddLines(points);

@@ -27,6 +27,7 @@ namespace ZALNETOR.Chart
 				{
 					g.FillPath(sb, gp);
 				}
+				gp.Dispose();
 			}
 
 

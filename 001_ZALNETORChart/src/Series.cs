@@ -204,6 +204,8 @@ namespace ZALNETOR.Chart
 				if (m_isVisible != value)
 				{
 					m_isVisible = value;
+					if (seriesCollection == null)
+						return;
 					seriesCollection.HideSeries(this, !value);
 					seriesCollection.UpdateBoundedRectangle();
 					RecalculatePositionsAndUpdateForLegend();
@@ -536,6 +538,8 @@ namespace ZALNETOR.Chart
 
 		private void RecalculatePositions()
 		{
+			if (this.SeriesCollection == null)
+				return;
 			for(int i=0;i<this.ChartPoints.Count;i++)
 			{
 				ChartPoint point = this.ChartPoints[i];
@@ -558,7 +562,7 @@ namespace ZALNETOR.Chart
 
 		public override string ToString()
 		{
-			return Site.Name;
+			return Site != null ? Site.Name : Caption;
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -569,6 +573,7 @@ namespace ZALNETOR.Chart
 					point.Dispose();
 				}
 			}
+			base.Dispose(disposing);
 		}
 
 		private void SetMarkerVisibleOnDemand(ChartType value)

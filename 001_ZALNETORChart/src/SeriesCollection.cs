@@ -82,7 +82,7 @@ namespace ZALNETOR.Chart
 			AddNewSeries(series);
 			this.Update();
 			chart.Legend.RecalculatePositions();
-			return Count;
+			return Count - 1;
 		}
 		
 		public void AddRange(Series[] seriesArray)

@@ -158,11 +158,15 @@ namespace ZALNETOR.Chart
             GraphicsPath shadowPath = new GraphicsPath();
             RectangleF shadowRect = new RectangleF(drawRect.X + Indent, drawRect.Y + Indent, drawRect.Width, drawRect.Height);
             if( IsRounded )
+            {
+                shadowPath.Dispose();
                 shadowPath = DrawingUtils.GetRoundedGraphicsPath(shadowRect);
+            }
             else
                 shadowPath.AddRectangle(shadowRect);
             using(Brush brush = new SolidBrush(Color.FromArgb(DrawingUtils.ProcentToAlpha(Opacity), m_color)))
                 g.FillPath(brush, shadowPath);
+            shadowPath.Dispose();
         }
 
         internal void FillShadowRectangle(Graphics g, Brush brush, RectangleF drawRect, int intend)

@@ -41,7 +41,7 @@ namespace ZALNETOR.Chart
 			for(int q=0;q < series.ChartPoints.Count-1;q++)
 			{
 				if (q == startSegment-1)
-					return;
+					break;
 				GraphicsPath gpTheSingle = new GraphicsPath();
 				GraphicsPath gpPath = GetSplineAreaPath(series,ref startSegment,ref gpTheSingle, false, q, q+1);
 									
@@ -51,17 +51,23 @@ namespace ZALNETOR.Chart
 				{
 					br = series.ChartPoints[q].GetEmptyBrush();
 					g.FillPath(br, gpPath);
-					g.DrawPath(new Pen(br), gpPath);
+					using(Pen emptyPen = new Pen(br))
+						g.DrawPath(emptyPen, gpPath);
+					br.Dispose();
 				}
 				else
 				{
 					if(series.ShadowStyle.IsVisible)
 						g.FillPath(brShadow, gpTheSingle);					
 					g.FillPath(brLine, gpPath);
-					g.DrawPath(series.GetPen(), gpPath);
+					using(Pen pen = series.GetPen())
+						g.DrawPath(pen, gpPath);
 				}
-
+				gpTheSingle.Dispose();
+				gpPath.Dispose();
 			}
+			brLine.Dispose();
+			brShadow.Dispose();
 		}
 
 		private static GraphicsPath GetSplineAreaPath( Series series, ref int n, ref GraphicsPath gpShadow, bool shadow, int Start, int End)

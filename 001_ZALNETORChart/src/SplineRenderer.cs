@@ -43,8 +43,11 @@ namespace ZALNETOR.Chart
 
 				g.DrawPath(s, gpShadow);
 				g.DrawPath(p, gp);
-
+				gpShadow.Dispose();
+				gp.Dispose();
+				p.Dispose();
 			}
+			s.Dispose();
 
 		}
 

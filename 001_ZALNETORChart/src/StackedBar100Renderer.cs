@@ -18,7 +18,7 @@ namespace ZALNETOR.Chart
 			int seriesNumber = 0;
 			foreach(Series series in seriesCollection)
 			{
-				int k = 0;
+				int k = seriesNumber;
 				int minp = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth));
 				int maxp = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth));
 				float relative = (float)Convert.ToDouble(series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth));
@@ -41,6 +41,8 @@ namespace ZALNETOR.Chart
 				if(minp > 0 || maxp > 0)
 				{
 					Width = ColumnRenderer.GetCorrectWidth(Width,minp,maxp);
+					WidthUnit = sideBySide ? Width * seriesCollection.Count : Width;
+					offsetSideBySide = sideBySide ? k*Width : 0;
 				}
 				
 				for(int i=0;i<series.ChartPoints.Count ;i++)
@@ -55,7 +57,7 @@ namespace ZALNETOR.Chart
 					point1.X = BaseRenderer.GetAbsoluteXCoordinate(0, series);
 					point1.Y = BaseRenderer.GetAbsoluteYCoordinate(chartPoint.XValue, series);
 					
-					float	KBarWidth = (axisX.EndValue - point1.X) / totalYVal;
+					float	KBarWidth = totalYVal == 0 ? 0 : (axisX.EndValue - point1.X) / totalYVal;
 					float Offset = GetOffset(seriesCollection, chartPoint, seriesNumber);
 					Offset *= KBarWidth;
 					

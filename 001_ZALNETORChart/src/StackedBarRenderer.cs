@@ -14,7 +14,7 @@ namespace ZALNETOR.Chart
             int absoluteSeriesNumber = 0;
             foreach ( Series series in seriesCollection )
             {
-                int serieNumber = 0;
+                int serieNumber = absoluteSeriesNumber;
 
                 int minWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth ) );
                 int maxWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth ) );
@@ -42,6 +42,8 @@ namespace ZALNETOR.Chart
                 if ( minWidth > 0 || maxWidth > 0 )
                 {
                     barWidth = ColumnRenderer.GetCorrectWidth( barWidth, minWidth, maxWidth );
+                    zeroYHeightWithWidth = isSideBySideDrawing ? barWidth * seriesCollection.Count : barWidth;
+                    beginPoint = isSideBySideDrawing ? serieNumber * barWidth : 0;
                 }
 
                 for ( int i = 0; i < series.ChartPoints.Count; i++ )

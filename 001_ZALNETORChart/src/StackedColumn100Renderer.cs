@@ -14,7 +14,7 @@ namespace ZALNETOR.Chart
             int absoluteSeriesNumber = 0;
             foreach ( Series series in seriesCollection )
             {
-                int serieNumber = 0;
+                int serieNumber = absoluteSeriesNumber;
 
                 int minWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth ) );
                 int maxWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth ) );
@@ -42,6 +42,8 @@ namespace ZALNETOR.Chart
                 if ( minWidth > 0 || maxWidth > 0 )
                 {
                     columnWidth = ColumnRenderer.GetCorrectWidth( columnWidth, minWidth, maxWidth );
+                    zeroXWidthWithRelativeWidth = isSideBySideDrawing ? columnWidth * seriesCollection.Count : columnWidth;
+                    beginPoint = isSideBySideDrawing ? serieNumber * columnWidth : 0;
                 }
 
                 for ( int i = 0; i < series.ChartPoints.Count; i++ )
@@ -52,7 +54,7 @@ namespace ZALNETOR.Chart
                     AxisY AxisY = series.SeriesCollection.Chart.WorkArea.AxisY;
                     temp3 = AxisY.ToAbsoluteLength( temp3 );
                     PointF coordinates = BaseRenderer.GetAbsoluteCoordinates( cp.XValue, 0, series );
-                    float zeroYShift = ( coordinates.Y - AxisY.StartValue ) / temp3;
+                    float zeroYShift = temp3 == 0 ? 0 : ( coordinates.Y - AxisY.StartValue ) / temp3;
 
                     float temp = GetOffset( seriesCollection, cp, absoluteSeriesNumber );
                     temp *= zeroYShift;

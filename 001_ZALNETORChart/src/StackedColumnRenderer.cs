@@ -14,7 +14,7 @@ namespace ZALNETOR.Chart
             int k = 0;
             foreach (Series series in seriesCollection)
             {
-                int pos = 0;
+                int pos = k;
                 int minPix = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth));
                 int maxPix = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth));
                 float c1 = (float)Convert.ToDouble(series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth));
@@ -36,6 +36,8 @@ namespace ZALNETOR.Chart
                 if (minPix > 0 || maxPix > 0)
                 {
                     widthSerie = ColumnRenderer.GetCorrectWidth(widthSerie, minPix, maxPix);
+                    realWidth = sideBySide ? widthSerie * seriesCollection.Count : widthSerie;
+                    offset = sideBySide ? pos * widthSerie : 0;
                 }
 
                 for (int i = 0; i < series.ChartPoints.Count; i++)

@@ -16,6 +16,7 @@ namespace ZALNETOR.Chart
 
 					GraphicsPath gp = GetStepLinePath (series, true);
 					g.DrawPath (pen, gp);
+					gp.Dispose ();
 				}
 			}
 
@@ -25,6 +26,7 @@ namespace ZALNETOR.Chart
 							
 				GraphicsPath gp = GetStepLinePath (series, false);
 			    	g.DrawPath (pen, gp);
+				gp.Dispose ();
 			}
 		}
 		

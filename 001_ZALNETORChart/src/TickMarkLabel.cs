@@ -420,7 +420,7 @@ namespace ZALNETOR.Chart
         {
             TickMarkLabel tml = (TickMarkLabel)obj;
 
-            if ( m_font == tml.Font && m_isVisible == tml.IsVisible && m_textAngle == tml.TextAngle &&
+            if ( m_font.Equals( tml.Font ) && m_isVisible == tml.IsVisible && m_textAngle == tml.TextAngle &&
                 m_textColor == tml.TextColor && m_text == tml.TextInner )
             {
                 return true;

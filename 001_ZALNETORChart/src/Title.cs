@@ -349,6 +349,7 @@ namespace ZALNETOR.Chart
                     DrawStringUsingSpecifiedTextStyle(g, tmpRect, tmpStringFormat);
                     break;
             }
+            tmpStringFormat.Dispose();
         }
 
         private void DrawStringUsingSpecifiedTextStyle(Graphics3D g, RectangleF rect, StringFormat strFormat)
@@ -402,7 +403,10 @@ namespace ZALNETOR.Chart
             tmpRect.X -= 2;
             tmpRect.Y -= 2;
             Color tmpLightColor = DrawingUtils.GetGradientColorByPosition(Color.White, m_fontColor, 0.3);
-            g.DrawString(Text, Font, new SolidBrush(tmpLightColor), tmpRect, strFormat);
+            using (SolidBrush tmpLightBrush = new SolidBrush(tmpLightColor))
+            {
+                g.DrawString(Text, Font, tmpLightBrush, tmpRect, strFormat);
+            }
             using (SolidBrush tmpSolidBrush = new SolidBrush(m_fontColor))
             {
                 g.DrawString(Text, Font, tmpSolidBrush, rect, strFormat);
@@ -421,7 +425,10 @@ namespace ZALNETOR.Chart
             tmpRect.X += 2;
             tmpRect.Y += 2;
             Color tmpLightColor = DrawingUtils.GetGradientColorByPosition(Color.White, m_fontColor, 0.3);
-            g.DrawString(Text, Font, new SolidBrush(tmpLightColor), tmpRect, strFormat);
+            using (SolidBrush tmpLightBrush = new SolidBrush(tmpLightColor))
+            {
+                g.DrawString(Text, Font, tmpLightBrush, tmpRect, strFormat);
+            }
             using (SolidBrush tmpSolidBrush = new SolidBrush(m_fontColor))
             {
                 g.DrawString(Text, Font, tmpSolidBrush, rect, strFormat);
@@ -437,6 +444,7 @@ namespace ZALNETOR.Chart
             {
                 g.DrawPath(tmpFramePen, gPath);
             }
+            gPath.Dispose();
         }
 
         private void DrawSolidText(Graphics3D g, RectangleF rect, StringFormat strFormat)

@@ -58,8 +58,8 @@ namespace ZALNETOR.Chart
                 newMaxValue = (float)Math.Round( maxValue / Math.Pow( 10.0, order ), i );
             }
 
-            minValue = (float)( newMinValue * Math.Pow( 10.0, order1 ) );
-            maxValue = (float)( newMaxValue * Math.Pow( 10.0, order2 ) );
+            minValue = (float)( newMinValue * Math.Pow( 10.0, order ) );
+            maxValue = (float)( newMaxValue * Math.Pow( 10.0, order ) );
         }
 
         internal static float CalculateTickStep_NotUsed_Currently( float minValue, float maxValue, float tickStep )

@@ -9,7 +9,7 @@ using System.Windows.Forms.Design;
 namespace ZALNETOR.Chart {
     internal class WorkAreaStyle3DEditor : UITypeEditor {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context) {
-            return UITypeEditorEditStyle.Modal;
+            return UITypeEditorEditStyle.DropDown;
         }
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value) {

@@ -255,6 +255,7 @@ namespace SamplesViewer
         private void LineColor_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             zalnetorChart["Series1"].Borders.Color = zalnetorLineStyleControl1.LineColor.CurrentColor;
+            zalnetorChart["Series2"].Borders.Color = zalnetorLineStyleControl1.LineColor.CurrentColor;
         }
         private void Opacity_ValueChanged(object sender, System.EventArgs e)
         {

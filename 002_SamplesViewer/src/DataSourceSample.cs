@@ -522,7 +522,7 @@ namespace SamplesViewer
 			Hashtable hTable = new Hashtable();
 			foreach (DataRow r in this.dtTable.Rows)
 			{
-				hTable.Add(r["XValue"], r["YValue"]);
+				hTable[r["XValue"]] = r["YValue"];
 			}
 			this.zalnetorChart.Series["Series1"].Source = new ChartDataSource(hTable);
 			this.zalnetorChart.Refresh();

@@ -349,6 +349,7 @@ namespace SamplesViewer
 			{
 				this.zalnetorChart.Legend.Font = dlg.Font;
 			}
+			dlg.Dispose();
 		}
 
 		private void tbSize_Scroll(object sender, System.EventArgs e)

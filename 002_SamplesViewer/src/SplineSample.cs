@@ -63,7 +63,7 @@ namespace SamplesViewer
 		/// </summary>
 		private void InitializeComponent()
 		{
-            ZALNETOR.Chart.ZALNETORChart chart = new ZALNETOR.Chart.ZALNETORChart();
+            ZALNETOR.Chart.ZALNETORChart chart = this.zalnetorChart;
             this.timer1 = new System.Timers.Timer();
             this.zalnetorLineStyleControl1 = new SamplesViewer.Contols.ZALNETORLineStyleControl();
             this.checkBox1 = new System.Windows.Forms.CheckBox();

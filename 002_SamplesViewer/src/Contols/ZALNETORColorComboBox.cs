@@ -14,14 +14,16 @@ namespace SamplesViewer.Contols
         {
             get
             {
-                return Color.FromName((string)this.SelectedItem);
+                return this.SelectedItem == null ? m_currentColor : Color.FromName((string)this.SelectedItem);
             }
             set
             {
+                m_currentColor = value;
                 this.SelectedIndex = this.Items.IndexOf(value.Name);
             }
 
         }
+        private Color m_currentColor;
         private System.ComponentModel.Container components = null;
 
         public ZALNETORColorComboBox()
