@@ -9,7 +9,6 @@ namespace ZALNETOR.Chart
         internal static void Render(ArrayList series, Device3D device, ref int serCounter)
         {
             int i = serCounter;
-            int j = 0;
             float pointGap = Utils3D.GetPointGapWidth3D((Series)series[0]);
             ChartPoint point, point2;
             Vector[] areaVectors = new Vector[2];
@@ -59,7 +58,6 @@ namespace ZALNETOR.Chart
                         device.GetMeshChain().AddMesh(tempLine);
                     }
                     ChartPoint3D.Draw3D(device, point, (i * (pointGap + pointWidth) + pointWidth));
-                    j = point_index;
                 }
                 if (ser.ChartPoints.Count > 0)
                     ChartPoint3D.Draw3D(device, ser.ChartPoints[ser.ChartPoints.Count - 1], (i * (pointGap + pointWidth) + pointWidth));

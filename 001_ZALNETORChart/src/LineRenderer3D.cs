@@ -9,7 +9,6 @@ namespace ZALNETOR.Chart
         internal static void Render(ArrayList series, Device3D device, ref int serCounter)
         {
             int i = serCounter;
-            int j = 0;
             float pointGap = Utils3D.GetPointGapWidth3D((Series)series[0]);
             float koeff = Utils3D.GetKoefficient3D((Series)series[0]);
             float shift = koeff / 2;
@@ -52,7 +51,6 @@ namespace ZALNETOR.Chart
                     rotationPowercons = new Vector(angle, 90, 0);
                     Utils3D.DrawFigure3D(centerCoordinates, defSize, lineColor, lineFillType, Figure3DType.Box, device, rotationPowercons);
                     ChartPoint3D.Draw3D(device, point, (i * (pointGap + lineSize) + lineHalfSize));
-                    j = point_index;
                 }
                 if (ser.ChartPoints.Count > 0)
                     ChartPoint3D.Draw3D(device, ser.ChartPoints[ser.ChartPoints.Count - 1], i * (pointGap + ser.BordersInner.Width) + ser.BordersInner.Width / 2);
