@@ -1,0 +1,12 @@
+namespace ZALNETOR.Chart
+{
+    public class UnsupportedPropertyException : BaseChartsException
+    {
+
+        public UnsupportedPropertyException(string message) : base(message)
+        {
+
+        }
+
+    }
+}
