@@ -24,13 +24,13 @@ namespace ZALNETOR.Chart
 			{
 				BaseRenderer.RenderSeries (currentSer, g);
 			
-				int minWidth = Convert.ToInt32 (currentSer.PropertiesHolder.GetIntValue (ChartTypeProperties.MinPixelPointWidth));
-				int maxWidth = Convert.ToInt32 (currentSer.PropertiesHolder.GetIntValue (ChartTypeProperties.MaxPixelPointWidth));
+				int minWidth = currentSer.PropertiesHolder.GetIntValue (ChartTypeProperties.MinPixelPointWidth);
+				int maxWidth = currentSer.PropertiesHolder.GetIntValue (ChartTypeProperties.MaxPixelPointWidth);
 
-				float relativePointWidth = (float) Convert.ToDouble (currentSer.PropertiesHolder.GetFloatValue (ChartTypeProperties.RelativePointWidth));
+				float relativePointWidth = currentSer.PropertiesHolder.GetFloatValue (ChartTypeProperties.RelativePointWidth);
 				float pointWidth = 0;
 				float categoryWidth = (currentSer.SeriesCollection.Chart.WorkArea.AxisY).ToAbsoluteLength (1) * relativePointWidth;
-				bool sideBySideDrawing = Convert.ToBoolean (currentSer.PropertiesHolder.GetBoolValue (ChartTypeProperties.SideBySideDrawing));
+				bool sideBySideDrawing = currentSer.PropertiesHolder.GetBoolValue (ChartTypeProperties.SideBySideDrawing);
 				float pointMargin = 0f;
 			
 				if (sideBySideDrawing)
@@ -51,7 +51,7 @@ namespace ZALNETOR.Chart
 
 				for (int i = 0; i < currentSer.ChartPoints.Count; i ++)
 				{
-					ChartPoint point = (ChartPoint)currentSer.ChartPoints[i];
+					ChartPoint point = currentSer.ChartPoints[i];
 					
 					PointF yPositionCalculated = PointF.Empty;
 					yPositionCalculated.X = GetAbsoluteXCoordinate (point.yValuesEmpty[0], currentSer);

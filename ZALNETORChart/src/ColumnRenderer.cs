@@ -20,12 +20,12 @@ namespace ZALNETOR.Chart
 			foreach(Series s in series)
 			{
 				BaseRenderer.RenderSeries(s, g);
-				int minPixelWidth = Convert.ToInt32(s.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth));
-				int maxPixelWidth = Convert.ToInt32(s.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth));
-				float relativeOnOneX = (float)Convert.ToDouble(s.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth));
+				int minPixelWidth = s.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth);
+				int maxPixelWidth = s.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth);
+				float relativeOnOneX = s.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth);
 				float widthOnX = 0;
 				float onePointWidth = s.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativeOnOneX;
-				bool sideBySide = Convert.ToBoolean(s.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing));
+				bool sideBySide = s.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
 				float sliderSideBySide = 0;
 				if(sideBySide)
 				{
@@ -44,7 +44,7 @@ namespace ZALNETOR.Chart
 				}
 				for(int pointIndex = 0; pointIndex < s.ChartPoints.Count; pointIndex++)
 				{		
-					ChartPoint point = (ChartPoint)s.ChartPoints[pointIndex];
+					ChartPoint point = s.ChartPoints[pointIndex];
 					PointF absCoordinates = PointF.Empty;
 					absCoordinates = BaseRenderer.GetAbsoluteCoordinates(point, s);
 					if(!absCoordinates.IsEmpty)

@@ -24,7 +24,7 @@ namespace ZALNETOR.Chart
                     Color cl = serie.Color;
                     float getInnerMarkerSize = p.MarkerInner.Size;
                     float offset = getInnerMarkerSize / 2;
-                    bool sideBySide = Convert.ToBoolean(serie.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing));
+                    bool sideBySide = serie.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
                     int count = series.Count;
                 
                     if (sideBySide)

@@ -14,7 +14,7 @@ namespace ZALNETOR.Chart
 			foreach (Series currentSer in series)
 			{
 				for (int i = 0; i < currentSer.ChartPoints.Count; i ++) {
-					ChartPoint point = (ChartPoint)currentSer.ChartPoints[i];
+					ChartPoint point = currentSer.ChartPoints[i];
 					float pointWidth = point.MarkerInner.Size;
 
 					ChartPoint3D.Draw3D (device, point, currentSeries * (gapWidth + pointWidth) + pointWidth / 2);

@@ -18,7 +18,7 @@ namespace ZALNETOR.Chart
 					break;
 				for(int i = 0; i < serie.ChartPoints.Count; i++)
 				{
-					ChartPoint liCP = (ChartPoint)serie.ChartPoints[i];
+					ChartPoint liCP = serie.ChartPoints[i];
 					if(liCP.XValue == cp.XValue && Math.Sign(liCP.YValues[0]) == Math.Sign(cp.YValues[0]))
 						offset += liCP.YValues[0];
 				}

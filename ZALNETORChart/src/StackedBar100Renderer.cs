@@ -19,13 +19,13 @@ namespace ZALNETOR.Chart
 			foreach(Series series in seriesCollection)
 			{
 				int k = seriesNumber;
-				int minp = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth));
-				int maxp = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth));
-				float relative = (float)Convert.ToDouble(series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth));
+				int minp = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth);
+				int maxp = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth);
+				float relative = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth);
 				float Width = 0;
 				float WidthUnit = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength(1)*relative;
 				//Side by side implementation
-				bool sideBySide = Convert.ToBoolean(series.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing));
+				bool sideBySide = series.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
 				float offsetSideBySide = 0;
 				if(sideBySide)
 				{

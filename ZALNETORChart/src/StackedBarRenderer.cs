@@ -16,16 +16,15 @@ namespace ZALNETOR.Chart
             {
                 int serieNumber = absoluteSeriesNumber;
 
-                int minWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth ) );
-                int maxWidth = Convert.ToInt32( series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth ) );
+                int minWidth = series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth );
+                int maxWidth = series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth );
 
-                float relativePointWidth = (float)Convert.ToDouble(
-                    series.PropertiesHolder.GetFloatValue( ChartTypeProperties.RelativePointWidth ) );
+                float relativePointWidth = series.PropertiesHolder.GetFloatValue( ChartTypeProperties.RelativePointWidth );
 
                 float barWidth = 0;
                 float zeroYHeightWithWidth = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength( 1 ) * relativePointWidth;
 
-                bool isSideBySideDrawing = Convert.ToBoolean( series.PropertiesHolder.GetBoolValue( ChartTypeProperties.SideBySideDrawing ) );
+                bool isSideBySideDrawing = series.PropertiesHolder.GetBoolValue( ChartTypeProperties.SideBySideDrawing );
                 float beginPoint = 0;
 
                 if ( isSideBySideDrawing )

@@ -15,12 +15,12 @@ namespace ZALNETOR.Chart
             foreach (Series series in seriesCollection)
             {
                 int pos = k;
-                int minPix = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth));
-                int maxPix = Convert.ToInt32(series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth));
-                float c1 = (float)Convert.ToDouble(series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth));
+                int minPix = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth);
+                int maxPix = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth);
+                float c1 = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth);
                 float widthSerie = 0;
                 float realWidth = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * c1;
-                bool sideBySide = Convert.ToBoolean(series.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing));
+                bool sideBySide = series.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
                 float offset = 0;
 
                 if (sideBySide)
@@ -42,7 +42,7 @@ namespace ZALNETOR.Chart
 
                 for (int i = 0; i < series.ChartPoints.Count; i++)
                 {
-                    ChartPoint p = (ChartPoint)series.ChartPoints[i];
+                    ChartPoint p = series.ChartPoints[i];
                     float lastHeight = GetOffset(seriesCollection, p, k);
                     PointF p1 = BaseRenderer.GetAbsoluteCoordinates(p.XValue, 0, series);
                     PointF p2 = BaseRenderer.GetAbsoluteCoordinates(p, series);
@@ -88,7 +88,7 @@ namespace ZALNETOR.Chart
 
                 for (int i = 0; i < serie.ChartPoints.Count; i++)
                 {
-                    ChartPoint p = (ChartPoint)serie.ChartPoints[i];
+                    ChartPoint p = serie.ChartPoints[i];
                     if (p.XValue == cp.XValue && Math.Sign(p.YValues[0]) == Math.Sign(cp.YValues[0]))
                     {
                         lastHeight += p.YValues[0];

@@ -40,8 +40,8 @@ namespace ZALNETOR.Chart
 			}
 						
 			for (int i = 0; i < series.ChartPoints.Count - 1; i ++) {
-	   			ChartPoint chartPoint = (ChartPoint)series.ChartPoints[i];
-                ChartPoint nextChartPoint = (ChartPoint)series.ChartPoints[i + 1];
+	   			ChartPoint chartPoint = series.ChartPoints[i];
+                ChartPoint nextChartPoint = series.ChartPoints[i + 1];
 
                 PointF point = GetAbsoluteCoordinates (chartPoint, series);
                 PointF nextPoint = GetAbsoluteCoordinates (nextChartPoint, series);
