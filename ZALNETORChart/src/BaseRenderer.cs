@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Text;
 
 namespace ZALNETOR.Chart {
     /// <summary>

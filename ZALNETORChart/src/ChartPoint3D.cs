@@ -1,7 +1,5 @@
 namespace ZALNETOR.Chart
 {
-	using System.Drawing;
-
 	/// <summary>
 	/// Marker in 3D space
 	/// </summary>

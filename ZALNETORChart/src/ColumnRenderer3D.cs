@@ -1,9 +1,7 @@
 namespace ZALNETOR.Chart
 {
-    using System;
     using System.Collections;
     using System.Drawing;
-    using System.Windows.Forms;
 
     internal class ColumnRenderer3D : BaseRenderer
     {

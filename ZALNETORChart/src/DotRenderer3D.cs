@@ -1,4 +1,3 @@
-using Logic3D;
 using System.Collections;
 
 namespace ZALNETOR.Chart

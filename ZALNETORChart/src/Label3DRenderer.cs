@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 namespace ZALNETOR.Chart
 {
     public class Label3DRenderer

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Collections;
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
 
 namespace ZALNETOR.Chart
 {

@@ -3,7 +3,6 @@ namespace ZALNETOR.Chart
     using System;
     using System.Collections;
     using System.Drawing;
-    using System.Windows.Forms;
 
     internal class StackedColumnRenderer : BaseRenderer
     {

@@ -1,6 +1,3 @@
-using System.Drawing.Drawing2D;
-using System.Windows.Forms;
-
 namespace ZALNETOR.Chart
 {
 	/// <summary>

@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-
 namespace ZALNETOR.Chart
 {
 	/// <summary>
