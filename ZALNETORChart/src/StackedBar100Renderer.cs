@@ -16,7 +16,6 @@ namespace ZALNETOR.Chart
 			int seriesNumber = 0;
 			foreach(Series series in seriesCollection)
 			{
-				int k = seriesNumber;
 				int minp = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth);
 				int maxp = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth);
 				float relative = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth);
@@ -28,7 +27,7 @@ namespace ZALNETOR.Chart
 				if(sideBySide)
 				{
 					Width = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength(1)*relative / seriesCollection.Count ;
-					offsetSideBySide = k*Width;
+					offsetSideBySide = seriesNumber*Width;
 				}
 				else
 				{
@@ -40,7 +39,7 @@ namespace ZALNETOR.Chart
 				{
 					Width = ColumnRenderer.GetCorrectWidth(Width,minp,maxp);
 					WidthUnit = sideBySide ? Width * seriesCollection.Count : Width;
-					offsetSideBySide = sideBySide ? k*Width : 0;
+					offsetSideBySide = sideBySide ? seriesNumber*Width : 0;
 				}
 				
 				for(int i=0;i<series.ChartPoints.Count ;i++)

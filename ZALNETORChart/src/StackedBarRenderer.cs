@@ -13,8 +13,6 @@ namespace ZALNETOR.Chart
             int absoluteSeriesNumber = 0;
             foreach ( Series series in seriesCollection )
             {
-                int serieNumber = absoluteSeriesNumber;
-
                 int minWidth = series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth );
                 int maxWidth = series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth );
 
@@ -29,7 +27,7 @@ namespace ZALNETOR.Chart
                 if ( isSideBySideDrawing )
                 {
                     barWidth = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength( 1 ) * relativePointWidth / seriesCollection.Count;
-                    beginPoint = serieNumber * barWidth;
+                    beginPoint = absoluteSeriesNumber * barWidth;
                 }
                 else
                 {
@@ -41,14 +39,14 @@ namespace ZALNETOR.Chart
                 {
                     barWidth = ColumnRenderer.GetCorrectWidth( barWidth, minWidth, maxWidth );
                     zeroYHeightWithWidth = isSideBySideDrawing ? barWidth * seriesCollection.Count : barWidth;
-                    beginPoint = isSideBySideDrawing ? serieNumber * barWidth : 0;
+                    beginPoint = isSideBySideDrawing ? absoluteSeriesNumber * barWidth : 0;
                 }
 
                 for ( int i = 0; i < series.ChartPoints.Count; i++ )
                 {
                     ChartPoint cp = series.ChartPoints[i];
 
-                    float temp = GetOffset( seriesCollection, cp, absoluteSeriesNumber );
+                    float offset = GetOffset( seriesCollection, cp, absoluteSeriesNumber );
 
                     PointF cpBeginPoint = PointF.Empty;
                     cpBeginPoint.X = GetAbsoluteXCoordinate( 0, series );
@@ -58,7 +56,7 @@ namespace ZALNETOR.Chart
                     cpEndPoint.X = GetAbsoluteXCoordinate( cp.YValues[0], series );
                     cpEndPoint.Y = GetAbsoluteYCoordinate( cp.XValue, series );
 
-                    float xOffset = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength( temp );
+                    float xOffset = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength( offset );
                     float correct = -zeroYHeightWithWidth / 2;
 
                     RectangleF rect;
@@ -90,7 +88,7 @@ namespace ZALNETOR.Chart
         private static float GetOffset( ArrayList seriesCollection, ChartPoint cp, int serieNumber )
         {
             int currentSerie = 0;
-            float temp = 0;
+            float offset = 0;
 
             foreach ( Series series in seriesCollection )
             {
@@ -104,14 +102,14 @@ namespace ZALNETOR.Chart
                     ChartPoint currCp = series.ChartPoints[i];
                     if ( currCp.XValue == cp.XValue && Math.Sign( currCp.YValues[0] ) == Math.Sign( cp.YValues[0] ) )
                     {
-                        temp += currCp.YValues[0];
+                        offset += currCp.YValues[0];
                     }
 
                 }
 
                 currentSerie++;
             }
-            return temp;
+            return offset;
         }
     }
 }

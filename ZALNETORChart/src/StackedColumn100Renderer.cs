@@ -6,15 +6,13 @@ namespace ZALNETOR.Chart
 {
     internal class StackedColumn100Renderer : BaseRenderer
     {
-        internal new static void Render( ArrayList seriesCollection, Graphics3D g )
+        internal static void Render( ArrayList seriesCollection, Graphics3D g )
         {
             RenderSeries( seriesCollection, g );
 
             int absoluteSeriesNumber = 0;
             foreach ( Series series in seriesCollection )
             {
-                int serieNumber = absoluteSeriesNumber;
-
                 int minWidth = series.PropertiesHolder.GetIntValue( ChartTypeProperties.MinPixelPointWidth );
                 int maxWidth = series.PropertiesHolder.GetIntValue( ChartTypeProperties.MaxPixelPointWidth );
 
@@ -29,7 +27,7 @@ namespace ZALNETOR.Chart
                 if ( isSideBySideDrawing )
                 {
                     columnWidth = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength( 1 ) * relativePointWidth / seriesCollection.Count;
-                    beginPoint = serieNumber * columnWidth;
+                    beginPoint = absoluteSeriesNumber * columnWidth;
                 }
                 else
                 {
@@ -41,42 +39,42 @@ namespace ZALNETOR.Chart
                 {
                     columnWidth = ColumnRenderer.GetCorrectWidth( columnWidth, minWidth, maxWidth );
                     zeroXWidthWithRelativeWidth = isSideBySideDrawing ? columnWidth * seriesCollection.Count : columnWidth;
-                    beginPoint = isSideBySideDrawing ? serieNumber * columnWidth : 0;
+                    beginPoint = isSideBySideDrawing ? absoluteSeriesNumber * columnWidth : 0;
                 }
 
                 for ( int i = 0; i < series.ChartPoints.Count; i++ )
                 {
                     ChartPoint cp = series.ChartPoints[i];
 
-                    float temp3 = GetTotalYValue( seriesCollection, cp.XValue );
-                    AxisY AxisY = series.SeriesCollection.Chart.WorkArea.AxisY;
-                    temp3 = AxisY.ToAbsoluteLength( temp3 );
+                    float totalYValue = GetTotalYValue( seriesCollection, cp.XValue );
+                    AxisY axisY = series.SeriesCollection.Chart.WorkArea.AxisY;
+                    totalYValue = axisY.ToAbsoluteLength( totalYValue );
                     PointF coordinates = BaseRenderer.GetAbsoluteCoordinates( cp.XValue, 0, series );
-                    float zeroYShift = temp3 == 0 ? 0 : ( coordinates.Y - AxisY.StartValue ) / temp3;
+                    float zeroYShift = totalYValue == 0 ? 0 : ( coordinates.Y - axisY.StartValue ) / totalYValue;
 
-                    float temp = GetOffset( seriesCollection, cp, absoluteSeriesNumber );
-                    temp *= zeroYShift;
+                    float offset = GetOffset( seriesCollection, cp, absoluteSeriesNumber );
+                    offset *= zeroYShift;
 
-                    PointF picoordinates = BaseRenderer.GetAbsoluteCoordinates( cp, series ); ;
-                    float yShift = ( coordinates.Y - picoordinates.Y ) * zeroYShift;
-                    picoordinates.Y = coordinates.Y - yShift;
+                    PointF pointCoordinates = BaseRenderer.GetAbsoluteCoordinates( cp, series );
+                    float yShift = ( coordinates.Y - pointCoordinates.Y ) * zeroYShift;
+                    pointCoordinates.Y = coordinates.Y - yShift;
 
-                    float yOffset = AxisY.ToAbsoluteLength( temp );
-                    picoordinates.Y = picoordinates.Y - yOffset;
+                    float yOffset = axisY.ToAbsoluteLength( offset );
+                    pointCoordinates.Y = pointCoordinates.Y - yOffset;
 
                     float correct = zeroXWidthWithRelativeWidth / 2;
                     RectangleF rect;
                     if ( cp.YValues[0] >= 0 )
                     {
-                        rect = new RectangleF( picoordinates.X - correct + beginPoint,
-                            picoordinates.Y, columnWidth,
-                            Math.Abs( coordinates.Y - picoordinates.Y - yOffset ) );
+                        rect = new RectangleF( pointCoordinates.X - correct + beginPoint,
+                            pointCoordinates.Y, columnWidth,
+                            Math.Abs( coordinates.Y - pointCoordinates.Y - yOffset ) );
                     }
                     else
                     {
-                        rect = new RectangleF( picoordinates.X - correct + beginPoint,
-                            picoordinates.Y - Math.Abs( coordinates.Y - picoordinates.Y - yOffset ), columnWidth,
-                            Math.Abs( coordinates.Y - picoordinates.Y - yOffset ) );
+                        rect = new RectangleF( pointCoordinates.X - correct + beginPoint,
+                            pointCoordinates.Y - Math.Abs( coordinates.Y - pointCoordinates.Y - yOffset ), columnWidth,
+                            Math.Abs( coordinates.Y - pointCoordinates.Y - yOffset ) );
                     }
                     using ( Brush brush = new SolidBrush( series.Color ) )
                     {
@@ -95,7 +93,7 @@ namespace ZALNETOR.Chart
         private static float GetOffset( ArrayList seriesCollection, ChartPoint cp, int serieNumber )
         {
             int currentSerie = 0;
-            float temp = 0;
+            float offset = 0;
 
             foreach ( Series series in seriesCollection )
             {
@@ -109,29 +107,29 @@ namespace ZALNETOR.Chart
                     ChartPoint currCp = series.ChartPoints[i];
                     if ( currCp.XValue == cp.XValue && Math.Sign( currCp.YValues[0] ) == Math.Sign( cp.YValues[0] ) )
                     {
-                        temp += currCp.YValues[0];
+                        offset += currCp.YValues[0];
                     }
 
                 }
 
                 currentSerie++;
             }
-            return temp;
+            return offset;
         }
         private static float GetTotalYValue( ArrayList seriesColl, float xValue )
         {
-            float temp = 0;
+            float total = 0;
             ChartPoint cp;
             foreach ( Series series in seriesColl )
             {
                 cp = series.ChartPoints[xValue];
                 if ( cp != null )
                 {
-                    temp += Math.Abs( cp.YValues[0] );
+                    total += Math.Abs( cp.YValues[0] );
                 }
             }
 
-            return temp;
+            return total;
         }
     }
 }

@@ -13,30 +13,29 @@ namespace ZALNETOR.Chart
             int k = 0;
             foreach (Series series in seriesCollection)
             {
-                int pos = k;
                 int minPix = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MinPixelPointWidth);
                 int maxPix = series.PropertiesHolder.GetIntValue(ChartTypeProperties.MaxPixelPointWidth);
-                float c1 = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth);
+                float relativePointWidth = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.RelativePointWidth);
                 float widthSerie = 0;
-                float realWidth = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * c1;
+                float realWidth = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativePointWidth;
                 bool sideBySide = series.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
                 float offset = 0;
 
                 if (sideBySide)
                 {
-                    widthSerie = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * c1 / seriesCollection.Count;
-                    offset = pos * widthSerie;
+                    widthSerie = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativePointWidth / seriesCollection.Count;
+                    offset = k * widthSerie;
                 }
                 else
                 {
-                    widthSerie = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * c1;
+                    widthSerie = series.SeriesCollection.Chart.WorkArea.AxisX.ToAbsoluteLength(1) * relativePointWidth;
                 }
 
                 if (minPix > 0 || maxPix > 0)
                 {
                     widthSerie = ColumnRenderer.GetCorrectWidth(widthSerie, minPix, maxPix);
                     realWidth = sideBySide ? widthSerie * seriesCollection.Count : widthSerie;
-                    offset = sideBySide ? pos * widthSerie : 0;
+                    offset = sideBySide ? k * widthSerie : 0;
                 }
 
                 for (int i = 0; i < series.ChartPoints.Count; i++)
@@ -47,16 +46,16 @@ namespace ZALNETOR.Chart
                     PointF p2 = BaseRenderer.GetAbsoluteCoordinates(p, series);
                     p2.Y -= series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength(lastHeight);
                     float localHeight = series.SeriesCollection.Chart.WorkArea.AxisY.ToAbsoluteLength(lastHeight);
-                    float c10 = realWidth / 2;
+                    float halfWidth = realWidth / 2;
                     RectangleF r;
 
                     if (p.YValues[0] >= 0)
                     {
-                        r = new RectangleF(p2.X - c10 + offset, p2.Y, widthSerie, Math.Abs(p1.Y - p2.Y - localHeight));
+                        r = new RectangleF(p2.X - halfWidth + offset, p2.Y, widthSerie, Math.Abs(p1.Y - p2.Y - localHeight));
                     }
                     else
                     {
-                        r = new RectangleF(p2.X - c10 + offset, p2.Y - Math.Abs(p1.Y - p2.Y - localHeight), widthSerie, Math.Abs(p1.Y - p2.Y - localHeight));
+                        r = new RectangleF(p2.X - halfWidth + offset, p2.Y - Math.Abs(p1.Y - p2.Y - localHeight), widthSerie, Math.Abs(p1.Y - p2.Y - localHeight));
                     }
 
                     using (Brush b = new SolidBrush(series.Color))
