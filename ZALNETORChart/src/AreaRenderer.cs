@@ -17,16 +17,14 @@ namespace ZALNETOR.Chart
             ArrayList areaPoints = new ArrayList();
             ArrayList emptyPointsIndexes = new ArrayList();
             int[] emptyPoints = new int[series.ChartPoints.Count];
-            int j;
-            for (j = 0; j < emptyPoints.Length; j++)
+            for (int j = 0; j < emptyPoints.Length; j++)
             {
                 if (series.ChartPoints[j].Empty)
                 {
                     emptyPoints[j] = 1;
                 }
             }
-            int n;
-            for (n = 0; n < emptyPoints.Length; n++)
+            for (int n = 0; n < emptyPoints.Length; n++)
             {
                 if (emptyPoints[n] == 1)
                 {
@@ -46,36 +44,34 @@ namespace ZALNETOR.Chart
                     }
                 }
             }
-            int i2;
-            for (i2 = 0; i2 < emptyPoints.Length; i2++)
+            for (int i = 0; i < emptyPoints.Length; i++)
             {
-                if (emptyPoints[i2] == 2)
+                if (emptyPoints[i] == 2)
                 {
-                    emptyPoints[i2] = 1;
+                    emptyPoints[i] = 1;
                 }
             }
             int emptyPointsState = -1;
             int stateIndex = -1;
-            int i3;
-            for (i3 = 0; i3 < emptyPoints.Length; i3++)
+            for (int i = 0; i < emptyPoints.Length; i++)
             {
-                if (emptyPointsState != emptyPoints[i3])
+                if (emptyPointsState != emptyPoints[i])
                 {
                     stateIndex = (stateIndex + 1);
-                    emptyPointsState = emptyPoints[i3];
+                    emptyPointsState = emptyPoints[i];
                     areaPoints.Add(new ArrayList());
-                    if (i3 != 0)
+                    if (i != 0)
                     {
                         if (emptyPointsState == 0)
                         {
-                            ((ArrayList)areaPoints[stateIndex]).Add(series.ChartPoints[(i3 - 1)]);
+                            ((ArrayList)areaPoints[stateIndex]).Add(series.ChartPoints[(i - 1)]);
                         }
                     }
-                    if (i3 != 0)
+                    if (i != 0)
                     {
                         if (emptyPointsState == 1)
                         {
-                            ((ArrayList)areaPoints[(stateIndex - 1)]).Add(series.ChartPoints[i3]);
+                            ((ArrayList)areaPoints[(stateIndex - 1)]).Add(series.ChartPoints[i]);
                         }
                     }
                     if (emptyPointsState == 0)
@@ -87,12 +83,10 @@ namespace ZALNETOR.Chart
                         emptyPointsIndexes.Add(true);
                     }
                 }
-                ((ArrayList)areaPoints[stateIndex]).Add(series.ChartPoints[i3]);
+                ((ArrayList)areaPoints[stateIndex]).Add(series.ChartPoints[i]);
             }
-            ArrayList list = null;
-            foreach (ArrayList tempLoopVar_list in areaPoints)
+            foreach (ArrayList list in areaPoints)
             {
-                list = tempLoopVar_list;
                 if (series.ShadowStyle.IsVisible)
                 {
                     SolidBrush shBrush = new SolidBrush(series.ShadowStyle.OpacityColor);
@@ -144,8 +138,7 @@ namespace ZALNETOR.Chart
             {
                 indent = series.ShadowStyle.Indent;
             }
-            int j;
-            for (j = 0; j < list.Count; j++)
+            for (int j = 0; j < list.Count; j++)
             {
                 ChartPoint point = (ChartPoint)list[j];
                 PointF coordinate = GetAbsoluteCoordinates(point, series);
