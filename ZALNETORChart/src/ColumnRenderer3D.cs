@@ -23,7 +23,6 @@ namespace ZALNETOR.Chart
                     float getInnerMarkerSize = p.MarkerInner.Size;
                     float offset = getInnerMarkerSize / 2;
                     bool sideBySide = serie.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
-                    int count = series.Count;
                 
                     if (sideBySide)
                     {

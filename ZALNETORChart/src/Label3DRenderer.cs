@@ -15,12 +15,12 @@ namespace ZALNETOR.Chart
             float height = stringSize.Width * Math.Abs((float)Math.Sin(label.TextAngle / 180.0 * Math.PI)) + stringSize.Height * Math.Abs((float)Math.Cos(label.TextAngle / 180.0 * Math.PI));
             if (width != 0f && height != 0f)
             {
-                Image _bitmap = new Bitmap((int)width, (int)height);
-                Graphics g2 = Graphics.FromImage(_bitmap);
+                Image bitmap = new Bitmap((int)width, (int)height);
+                Graphics g2 = Graphics.FromImage(bitmap);
                 Graphics3D g3 = new Graphics3D(g2);
                 label.DrawCentreRotatedString(g3, 0f, 0f);
                 g2.Dispose();
-                device.AddBillboard(center, _bitmap);
+                device.AddBillboard(center, bitmap);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace ZALNETOR.Chart
             float yValue, yValue2;
             Color lineColor;
             Vector centerCoordinates = new Vector();
-            Vector rotationPowercons;
+            Vector rotation;
             Vector defSize = new Vector();
             foreach (Series ser in series)
             {
@@ -39,17 +39,17 @@ namespace ZALNETOR.Chart
                     centerCoordinates.X = (point.XValue + point2.XValue) * shift;
                     centerCoordinates.Y = (point.yValuesEmpty[0] + point2.yValuesEmpty[0]) * shift;
                     centerCoordinates.Z = i * (pointGap + lineSize) + lineHalfSize;
-                    float catetX = (yValue2 - yValue);
-                    float catetY = (point2.XValue - point.XValue);
-                    float length = (float)Math.Sqrt(catetX * catetX + catetY * catetY);
+                    float dy = (yValue2 - yValue);
+                    float dx = (point2.XValue - point.XValue);
+                    float length = (float)Math.Sqrt(dy * dy + dx * dx);
                     defSize.X = lineSize;
                     defSize.Y = lineSize;
                     defSize.Z = length * koeff;
-                    float angle = (float)(Math.Acos(catetY / length) / Math.PI * 180);
+                    float angle = (float)(Math.Acos(dx / length) / Math.PI * 180);
                     if (yValue2 < yValue)
                         angle = -angle;
-                    rotationPowercons = new Vector(angle, 90, 0);
-                    Utils3D.DrawFigure3D(centerCoordinates, defSize, lineColor, lineFillType, Figure3DType.Box, device, rotationPowercons);
+                    rotation = new Vector(angle, 90, 0);
+                    Utils3D.DrawFigure3D(centerCoordinates, defSize, lineColor, lineFillType, Figure3DType.Box, device, rotation);
                     ChartPoint3D.Draw3D(device, point, (i * (pointGap + lineSize) + lineHalfSize));
                 }
                 if (ser.ChartPoints.Count > 0)
