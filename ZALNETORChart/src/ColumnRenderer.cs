@@ -45,8 +45,7 @@ namespace ZALNETOR.Chart
 				for(int pointIndex = 0; pointIndex < s.ChartPoints.Count; pointIndex++)
 				{		
 					ChartPoint point = s.ChartPoints[pointIndex];
-					PointF absCoordinates = PointF.Empty;
-					absCoordinates = BaseRenderer.GetAbsoluteCoordinates(point, s);
+					PointF absCoordinates = BaseRenderer.GetAbsoluteCoordinates(point, s);
 					if(!absCoordinates.IsEmpty)
 					{
 						float halfWidth = onePointWidth / 2;

@@ -5,14 +5,11 @@ namespace ZALNETOR.Chart {
     // Class with STATIC methods only!!!!!!!!
     internal class DoughnutRenderer : BaseRenderer {
         /// <summary>
-        /// Prepares the graphics for the series and walks its points.
+        /// Prepares the graphics for the series.
         /// </summary>
         internal static void Render(Series series, Graphics3D g)
         {
             RenderSeries(series, g);
-            int count = series.ChartPoints.Count;
-            for (int i = 0; i < count; i++) {
-            }
         }
     }
 }

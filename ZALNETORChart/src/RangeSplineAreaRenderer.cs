@@ -12,8 +12,6 @@ namespace ZALNETOR.Chart
         {
             RenderSeries(series, g);
             m_splineTension = series.PropertiesHolder.GetFloatValue(ChartTypeProperties.SplineTension);
-            PointF[] dPoints = new PointF[series.ChartPoints.Count];
-            PointF[] dPointsMax = new PointF[series.ChartPoints.Count];
             GraphicsPath splPath = null;
             if (series.ShadowStyle.IsVisible)
             {
@@ -31,7 +29,6 @@ namespace ZALNETOR.Chart
             }
             g.DrawPath(Pens.Black, splPath);
             splPath.Dispose();
-            return;
         }
     }
 }

@@ -8,10 +8,6 @@ namespace ZALNETOR.Chart
 		internal static void Render(Series series, Graphics3D g)
 		{
 			RenderSeries(series,g);
-
-			for(int i=0; i < series.ChartPoints.Count;i++)
-			{
-			}
 		}
 	}
 }
