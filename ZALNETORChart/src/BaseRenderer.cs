@@ -17,11 +17,11 @@ namespace ZALNETOR.Chart {
             g.SmoothingMode = first.SeriesCollection.Chart.GraphicsSmoothingMode;
         }
 
-        internal static PointF GetAbsoluteCoordinatesIncludingEmptyFactor(ChartPoint first, Series series)
+        internal static PointF GetAbsoluteCoordinatesIncludingEmptyFactor(ChartPoint point, Series series)
         {
-            if ( !first.Empty )
-                return BaseRenderer.GetAbsoluteCoordinates(first, series);
-            return GetEmptyPointCoordinates(first, series);
+            if ( !point.Empty )
+                return BaseRenderer.GetAbsoluteCoordinates(point, series);
+            return GetEmptyPointCoordinates(point, series);
         }
 
         internal static float GetAbsoluteXCoordinate ( float relativeX,  Series series ) {

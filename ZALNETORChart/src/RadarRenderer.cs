@@ -6,8 +6,6 @@ namespace ZALNETOR.Chart
 {
     class RadarRenderer : BaseRoundRenderer
     {
-        //RenderSeries метод - предок BaseRenderer
-
         internal static void Render(Series series, Graphics3D g)
         {
             BaseRenderer.RenderSeries(series, g);

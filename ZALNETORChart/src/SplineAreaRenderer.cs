@@ -27,9 +27,9 @@ namespace ZALNETOR.Chart
 			Brush brShadow = new SolidBrush(series.ShadowStyle.Color);
 			int startSegment = 0;
 			bool startSerieWithTheSameValues = true;
-			for( int index1 = 1; index1 < series.ChartPoints.Count; index1++ )
+			for( int i = 1; i < series.ChartPoints.Count; i++ )
 			{
-				if(series.ChartPoints[index1].xValue!=series.ChartPoints[0].xValue)
+				if(series.ChartPoints[i].xValue!=series.ChartPoints[0].xValue)
 				{
 					startSerieWithTheSameValues = false;
 				}
@@ -69,7 +69,7 @@ namespace ZALNETOR.Chart
 			brShadow.Dispose();
 		}
 
-		private static GraphicsPath GetSplineAreaPath( Series series, ref int n, ref GraphicsPath gpShadow, bool shadow, int Start, int End)
+		private static GraphicsPath GetSplineAreaPath( Series series, ref int n, ref GraphicsPath gpShadow, bool shadow, int start, int end)
 		{
 			ChartPoint[] unorderedChart = new ChartPoint[series.ChartPoints.Count];
 			{
@@ -109,7 +109,7 @@ namespace ZALNETOR.Chart
 			}
 			
 			int tension = Convert.ToInt32(series[ChartTypeProperties.SplineTension]);
-			PointF[] pointsWithTensions = Mesh.Spline2D(points, tension, Start, End);
+			PointF[] pointsWithTensions = Mesh.Spline2D(points, tension, start, end);
 			
 			PointF[] pointFShadow = new PointF[pointsWithTensions.Length + 2];
 			PointF[] pointsWithTensivity = new PointF[pointsWithTensions.Length + 2];

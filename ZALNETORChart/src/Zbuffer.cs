@@ -165,7 +165,7 @@ namespace ZALNETOR.Chart
 
 		internal void MulColorKoef(int color, byte koef, ref byte A, ref byte R, ref byte G, ref byte B ) 
 		{
-			// получим компоненты цветов
+			// split the colour into its components
 			byte a = (byte)((color & 0xFF000000) >> 24);
 			byte r = (byte)((color & 0x00FF0000) >> 16);
 			byte g = (byte)((color & 0x0000FF00) >> 8);
