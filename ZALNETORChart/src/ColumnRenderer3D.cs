@@ -20,26 +20,26 @@ namespace ZALNETOR.Chart
                 foreach (ChartPoint p in serie.ChartPoints)
                 {
                     Color cl = serie.Color;
-                    float getInnerMarkerSize = p.MarkerInner.Size;
-                    float offset = getInnerMarkerSize / 2;
+                    float markerSize = p.MarkerInner.Size;
+                    float offset = markerSize / 2;
                     bool sideBySide = serie.PropertiesHolder.GetBoolValue(ChartTypeProperties.SideBySideDrawing);
                 
                     if (sideBySide)
                     {
                         center.X = p.XValue * k;
                         center.Y = p.yValuesEmpty[0] * kk;
-                        center.Z = z * (pointGapWidth + getInnerMarkerSize) + offset;
-                        size.X = getInnerMarkerSize;
-                        size.Y = getInnerMarkerSize;
+                        center.Z = z * (pointGapWidth + markerSize) + offset;
+                        size.X = markerSize;
+                        size.Y = markerSize;
                         size.Z = p.yValuesEmpty[0] * k;
                     }
                     else
                     {
                         center.X = p.XValue * k;
                         center.Y = p.yValuesEmpty[0] * kk;
-                        center.Z = z * (pointGapWidth + getInnerMarkerSize) + offset;
-                        size.X = getInnerMarkerSize;
-                        size.Y = getInnerMarkerSize;
+                        center.Z = z * (pointGapWidth + markerSize) + offset;
+                        size.X = markerSize;
+                        size.Y = markerSize;
                         size.Z = p.yValuesEmpty[0] * k;
                     }
 
@@ -61,7 +61,7 @@ namespace ZALNETOR.Chart
                         Utils3D.DrawFigure3D(center, size, cl, ft, Figure3DType.Box, device, new Vector(90, 0, 0));
                     }
 
-                    ChartPoint3D.Draw3D(device, p, z * (pointGapWidth + getInnerMarkerSize) + offset);
+                    ChartPoint3D.Draw3D(device, p, z * (pointGapWidth + markerSize) + offset);
                 }
 
                 z++;

@@ -112,7 +112,7 @@ namespace ZALNETOR.Chart
 			PointF[] pointsWithTensions = Mesh.Spline2D(points, tension, start, end);
 			
 			PointF[] pointFShadow = new PointF[pointsWithTensions.Length + 2];
-			PointF[] pointsWithTensivity = new PointF[pointsWithTensions.Length + 2];
+			PointF[] areaPolygon = new PointF[pointsWithTensions.Length + 2];
 
 			//point at y = 0 value
 			PointF point2Dzero;
@@ -125,26 +125,26 @@ namespace ZALNETOR.Chart
 			int size = pointsWithTensions.Length+1;
 			for( int index = 0; index < pointsWithTensions.Length; index++ )
 			{
-				pointsWithTensivity[index+1].X = pointsWithTensions[index].X;
-				pointsWithTensivity[index+1].Y = pointsWithTensions[index].Y;
+				areaPolygon[index+1].X = pointsWithTensions[index].X;
+				areaPolygon[index+1].Y = pointsWithTensions[index].Y;
 			}
 
 			
-			pointsWithTensivity[0].X = pointsWithTensions[0].X;
-			pointsWithTensivity[0].Y = point2Dzero.Y;
+			areaPolygon[0].X = pointsWithTensions[0].X;
+			areaPolygon[0].Y = point2Dzero.Y;
 			
-			pointsWithTensivity[size].X = pointsWithTensions[size-2].X;
-			pointsWithTensivity[size].Y = point2Dzero.Y;
+			areaPolygon[size].X = pointsWithTensions[size-2].X;
+			areaPolygon[size].Y = point2Dzero.Y;
 
-			for( int index = 0; index < pointsWithTensivity.Length; index++ )
+			for( int index = 0; index < areaPolygon.Length; index++ )
 			{
-				pointFShadow[index].X = pointsWithTensivity[index].X + series.ShadowStyleInner.Indent;
-				pointFShadow[index].Y = pointsWithTensivity[index].Y + series.ShadowStyleInner.Indent;	
+				pointFShadow[index].X = areaPolygon[index].X + series.ShadowStyleInner.Indent;
+				pointFShadow[index].Y = areaPolygon[index].Y + series.ShadowStyleInner.Indent;	
 			}
 			
 			GraphicsPath gp = new GraphicsPath();
 
-			gp.AddPolygon(pointsWithTensivity);
+			gp.AddPolygon(areaPolygon);
 			gpShadow.AddPolygon(pointFShadow);
 
 			return gp;

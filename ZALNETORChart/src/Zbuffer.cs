@@ -184,10 +184,10 @@ namespace ZALNETOR.Chart
 
 		unsafe internal Bitmap GetBitmap()
 		{	
-			System.Drawing.Imaging.BitmapData dates = bitmap.LockBits(new Rectangle(new Point(0,0), new Size(bitmap.Width, bitmap.Height)), System.Drawing.Imaging.ImageLockMode.ReadWrite,System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-			System.Drawing.Imaging.BitmapData datesTemp = tempBitmap.LockBits(new Rectangle(new Point(0,0), new Size(tempBitmap.Width, tempBitmap.Height)), System.Drawing.Imaging.ImageLockMode.ReadWrite,System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-			IntPtr lockedBitmap = dates.Scan0;
-			IntPtr lockedTempBitmap = datesTemp.Scan0;
+			System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(new Rectangle(new Point(0,0), new Size(bitmap.Width, bitmap.Height)), System.Drawing.Imaging.ImageLockMode.ReadWrite,System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			System.Drawing.Imaging.BitmapData tempBitmapData = tempBitmap.LockBits(new Rectangle(new Point(0,0), new Size(tempBitmap.Width, tempBitmap.Height)), System.Drawing.Imaging.ImageLockMode.ReadWrite,System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			IntPtr lockedBitmap = bitmapData.Scan0;
+			IntPtr lockedTempBitmap = tempBitmapData.Scan0;
 
 			int* pSrc = (int*)(void*)lockedBitmap;
 
@@ -215,8 +215,8 @@ namespace ZALNETOR.Chart
 				Smoothing(lockedBitmap, lockedTempBitmap, size.Height, size.Width, mas3);
 			}
 
-			bitmap.UnlockBits(dates);
-			tempBitmap.UnlockBits(datesTemp);
+			bitmap.UnlockBits(bitmapData);
+			tempBitmap.UnlockBits(tempBitmapData);
 			return (this.SmoothMode == ZALNETOR.Chart.SmoothMode.None ? bitmap : tempBitmap);
 		}
 	}
