@@ -6,7 +6,7 @@ namespace ZALNETOR.Chart
 	{
 		internal static void Render(ArrayList series, Device3D device, ref int serCounter)
 		{
-			int num = serCounter;
+			int seriesIndex = serCounter;
 			float tmpGap = Utils3D.GetPointGapWidth3D((Series)series[0]);
 			float k = Utils3D.GetKoefficient3D((Series)series[0]);
 
@@ -23,7 +23,7 @@ namespace ZALNETOR.Chart
 
 					tmpPos.X = (tmpPoint.yValuesEmpty[0]*k)/2;
 					tmpPos.Y = tmpPoint.XValue*k;
-					tmpPos.Z = num*(tmpGap + bWidth) + bWidth/2;
+					tmpPos.Z = seriesIndex*(tmpGap + bWidth) + bWidth/2;
 
 					tmpSize.X = bWidth;
 					tmpSize.Y = bWidth;
@@ -41,10 +41,10 @@ namespace ZALNETOR.Chart
 					if(tmpPoint.yValuesEmpty[0] != 0 && !tmpPoint.Empty)
 						Utils3D.DrawFigure3D(tmpPos, tmpSize, tmpColor, fType, Figure3DType.Box, device, new Vector(0,90,0));
 
-					ChartPoint3D.Draw3D(device, tmpPoint, num*(tmpGap + bWidth) + bWidth/2);
+					ChartPoint3D.Draw3D(device, tmpPoint, seriesIndex*(tmpGap + bWidth) + bWidth/2);
 				}
-				num++;
-				serCounter = num;
+				seriesIndex++;
+				serCounter = seriesIndex;
 			}
 		}
 	}
