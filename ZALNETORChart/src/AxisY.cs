@@ -155,27 +155,27 @@ namespace ZALNETOR.Chart
 
 		internal void DrawAxisGrids(Graphics3D g)
         {
-            float rightAxisPos, leftCurrPos;
+            float majorPos, minorPos;
             if(m_autoMin * m_autoMax < 0)
             {
-                leftCurrPos = GetStartTickPosition(ToAbsolutePosition(0), ToAbsoluteLength(MinorTick.AutoStep));
-                rightAxisPos = GetStartTickPosition(ToAbsolutePosition(0), ToAbsoluteLength(MajorTick.AutoStep));
+                minorPos = GetStartTickPosition(ToAbsolutePosition(0), ToAbsoluteLength(MinorTick.AutoStep));
+                majorPos = GetStartTickPosition(ToAbsolutePosition(0), ToAbsoluteLength(MajorTick.AutoStep));
             }
             else
                 if(IsZoomed)
                 {
-                    rightAxisPos = ToAbsolutePosition(m_startTickPos);
-                    leftCurrPos = m_startTickPos;
-                    for(;leftCurrPos - MinorTick.AutoStep > m_autoMin; leftCurrPos -= MinorTick.AutoStep){}
-                    leftCurrPos = ToAbsolutePosition(leftCurrPos);
+                    majorPos = ToAbsolutePosition(m_startTickPos);
+                    minorPos = m_startTickPos;
+                    for(;minorPos - MinorTick.AutoStep > m_autoMin; minorPos -= MinorTick.AutoStep){}
+                    minorPos = ToAbsolutePosition(minorPos);
                 } 
                 else 
                 {
-                    leftCurrPos = m_endValue;
-                    rightAxisPos = m_endValue;
+                    minorPos = m_endValue;
+                    majorPos = m_endValue;
                 }
-            if(MinorGrid.Visible) DrawMinorGrids(g, leftCurrPos, rightAxisPos);
-            if(MajorGrid.Visible) DrawMajorGrids(g, rightAxisPos);
+            if(MinorGrid.Visible) DrawMinorGrids(g, minorPos, majorPos);
+            if(MajorGrid.Visible) DrawMajorGrids(g, majorPos);
         }       
         
         internal void DrawMajorGrids(Graphics3D g, float currPos)
@@ -210,20 +210,20 @@ namespace ZALNETOR.Chart
         internal void InscribeLabels()
         {
             if(!Visible) return;
-            SizeF startTickSize = SizeF.Empty;
+            SizeF labelsSize = SizeF.Empty;
             float startTickVal = 0, endTickVal = 0; 
 			if(m_autoMin * m_autoMax < 0)
             {
-                GetMinLabelPosition(ref startTickVal, ref startTickSize);
-                GetMaxLabelPosition(ref endTickVal, ref startTickSize);
+                GetMinLabelPosition(ref startTickVal, ref labelsSize);
+                GetMaxLabelPosition(ref endTickVal, ref labelsSize);
             }
             else
             {
-                GetMaxLabelPosition(m_autoMin, ref endTickVal, ref startTickSize);
+                GetMaxLabelPosition(m_autoMin, ref endTickVal, ref labelsSize);
                 startTickVal = m_autoMin;
             }
-            float axisNumsLabelsMaxHeigh = (float)(startTickSize.Width * Math.Abs(Math.Cos(MajorTick.Label.TextAngle * Math.PI/180)) +
-                											startTickSize.Height * Math.Abs(Math.Sin(MajorTick.Label.TextAngle * Math.PI/180)));
+            float axisNumsLabelsMaxHeigh = (float)(labelsSize.Width * Math.Abs(Math.Cos(MajorTick.Label.TextAngle * Math.PI/180)) +
+                											labelsSize.Height * Math.Abs(Math.Sin(MajorTick.Label.TextAngle * Math.PI/180)));
 
             // Критерий горизонтальной вписываемости нумбербордеров
             float borderToTest = m_workArea.AxisX.StartValue - (m_workArea.WorkRect.Left + m_workArea.Indents.Left);
@@ -247,8 +247,8 @@ namespace ZALNETOR.Chart
                 g.Dispose();
             }
             else
-                if(MajorTick.Label.TextAngle > 0) InscribeAtTop(endTickVal, startTickSize);    
-                else if (MajorTick.Label.TextAngle < 0) InscribeAtBottom(startTickVal, startTickSize); 
+                if(MajorTick.Label.TextAngle > 0) InscribeAtTop(endTickVal, labelsSize);    
+                else if (MajorTick.Label.TextAngle < 0) InscribeAtBottom(startTickVal, labelsSize); 
         }
 
         internal float GetStartTickPosition(float currPos, float interval)
@@ -274,7 +274,7 @@ namespace ZALNETOR.Chart
         private void InscribeAtTop(float labelPos, SizeF labelSize)
         {
             float topTickPos = ToAbsolutePosition(labelPos);
-            float topTickLbl = (float)Math.Abs((float)labelSize.Width * Math.Sin(MajorTick.Label.TextAngle * Math.PI/180));
+            float topTickLbl = (float)Math.Abs(labelSize.Width * Math.Sin(MajorTick.Label.TextAngle * Math.PI/180));
 
             if(topTickPos - topTickLbl < m_workArea.WorkRect.Top - m_workArea.Indents.Top)
             {
