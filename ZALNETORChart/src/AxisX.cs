@@ -138,7 +138,7 @@ namespace ZALNETOR.Chart
 				if (axisTick is MajorTickMark)
 				{
 					WorkArea.DrawArea.Chart.Lock();
-					currLabelValue = (float)Math.Round((Double)currLabelValue, (axisTick as MajorTickMark).m_precision);
+					currLabelValue = (float)Math.Round(currLabelValue, (axisTick as MajorTickMark).m_precision);
 					(axisTick as MajorTickMark).Label.TextInner = Convert.ToString(currLabelValue);
 					WorkArea.DrawArea.Chart.Unlock();
 					currLabelValue += axisTick.AutoStep;
@@ -165,7 +165,7 @@ namespace ZALNETOR.Chart
 				if (axisTick is MajorTickMark)
 				{
 					WorkArea.DrawArea.Chart.Lock();
-					(axisTick as MajorTickMark).Label.TextInner = Convert.ToString((float)Math.Round((Double)currLabelValue, (axisTick as MajorTickMark).m_precision));
+					(axisTick as MajorTickMark).Label.TextInner = Convert.ToString((float)Math.Round(currLabelValue, (axisTick as MajorTickMark).m_precision));
 					WorkArea.DrawArea.Chart.Unlock();
 					currLabelValue -= axisTick.AutoStep;
 				}
@@ -298,10 +298,10 @@ namespace ZALNETOR.Chart
 			else
 			{
 				Graphics g = Graphics.FromHwnd(m_workArea.DrawArea.Chart.Handle);
-				SizeF tempSize = g.MeasureString(Convert.ToString(minLabel), MajorTick.Label.Font);
-				InscribeAtLeft(minLabel, new SizeF(tempSize.Width/2, tempSize.Height));
-				tempSize = g.MeasureString(Convert.ToString(maxLabel), MajorTick.Label.Font);
-				InscribeAtRight(maxLabel, new SizeF(tempSize.Width/2, tempSize.Height));
+				SizeF labelSize = g.MeasureString(Convert.ToString(minLabel), MajorTick.Label.Font);
+				InscribeAtLeft(minLabel, new SizeF(labelSize.Width/2, labelSize.Height));
+				labelSize = g.MeasureString(Convert.ToString(maxLabel), MajorTick.Label.Font);
+				InscribeAtRight(maxLabel, new SizeF(labelSize.Width/2, labelSize.Height));
 				g.Dispose();
 			}
 		}
