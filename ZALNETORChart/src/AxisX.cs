@@ -88,9 +88,7 @@ namespace ZALNETOR.Chart
 
 		public override float ToAbsoluteLength(float relativeLength)
 		{
-			float absLength = relativeLength * (m_endValue - m_startValue) / (m_autoMax - m_autoMin);
-
-			return absLength;
+			return relativeLength * (m_endValue - m_startValue) / (m_autoMax - m_autoMin);
 		}
 
 		internal override bool IsHorizontal
@@ -325,9 +323,7 @@ namespace ZALNETOR.Chart
 
 		internal override float ToRelativeLength(float absoluteLength)
 		{
-			float relLength = absoluteLength * (m_autoMax - m_autoMin) / (m_endValue - m_startValue);
-
-			return relLength;
+			return absoluteLength * (m_autoMax - m_autoMin) / (m_endValue - m_startValue);
 		}
 		
 		#region Inscribe elements

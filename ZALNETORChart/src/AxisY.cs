@@ -85,8 +85,7 @@ namespace ZALNETOR.Chart
         /// <returns>Absolute value of axis length.</returns>
         public override float ToAbsoluteLength(float relativeLength)
         {
-            float length = relativeLength *(m_endValue-m_startValue)/(m_autoMax - m_autoMin);
-            return length;
+            return relativeLength *(m_endValue-m_startValue)/(m_autoMax - m_autoMin);
         }
 
         internal override bool IsHorizontal
@@ -267,8 +266,7 @@ namespace ZALNETOR.Chart
 
         internal override float ToRelativeLength(float absoluteLength)
         {
-            float length = absoluteLength *(m_autoMax - m_autoMin)/(m_endValue - m_startValue);
-            return length;
+            return absoluteLength *(m_autoMax - m_autoMin)/(m_endValue - m_startValue);
         }
 
         private void InscribeAtTop(float labelPos, SizeF labelSize)
