@@ -36,8 +36,8 @@ namespace ZALNETOR.Chart
 
         public bool IsEquals(object obj)
         {
-            Label drawPoint = (Label)obj;
-            if(base.IsEquals((Label)drawPoint) && m_text == drawPoint.Text) return true; 
+            Label label = (Label)obj;
+            if(base.IsEquals(label) && m_text == label.Text) return true; 
             return false;
         }
 
