@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using System.Drawing.Design;
 using System.Windows.Forms;
 
 namespace ZALNETOR.Chart
@@ -298,35 +297,35 @@ namespace ZALNETOR.Chart
 
 			gr.RotateTransform( m_textAngle );
 
-            PointF pa = PointF.Empty;
+            PointF origin = PointF.Empty;
 
 			if ( m_axis is AxisX )
 			{
 				if ( m_textAngle > 0 )
 				{
-                    pa = new PointF( 0, -textSize.Height / 2 * sinAlpha );
+                    origin = new PointF( 0, -textSize.Height / 2 * sinAlpha );
 				}
 				else
 				{
-                    pa = new PointF( -textSize.Width + 
-                        textSize.Height / 2 * ( 1 - (float)Math.Abs( sinAlpha ) ), -textSize.Height / 2 * sinAlpha * sinAlpha );
+                    origin = new PointF( -textSize.Width + 
+                        textSize.Height / 2 * ( 1 - Math.Abs( sinAlpha ) ), -textSize.Height / 2 * sinAlpha * sinAlpha );
 				}
 			}
 			else if ( m_axis is AxisY )
 			{
                 if ( Math.Abs( m_textAngle ) == 90 )
 				{
-                    pa = new PointF( -textSize.Width / 2, -textSize.Height / 2 * ( 1 - Math.Abs( sinAlpha ) * sinAlpha ) );
+                    origin = new PointF( -textSize.Width / 2, -textSize.Height / 2 * ( 1 - Math.Abs( sinAlpha ) * sinAlpha ) );
 				}
 				else
 				{
-                    pa = new PointF( -textSize.Width, -textSize.Height / 2 * ( 1 - Math.Abs( sinAlpha ) * sinAlpha ) );
+                    origin = new PointF( -textSize.Width, -textSize.Height / 2 * ( 1 - Math.Abs( sinAlpha ) * sinAlpha ) );
 				}
 			}
 
             using ( Brush brush = new SolidBrush( m_textColor ) )
             {
-                gr.DrawString( m_text, m_font, brush, pa.X, pa.Y );
+                gr.DrawString( m_text, m_font, brush, origin.X, origin.Y );
             }
 
             gr.ResetTransform();
