@@ -47,7 +47,7 @@ namespace ZALNETOR.Chart
             float order2 = (float)Math.Log10( Math.Abs( maxValue ) );
             order2 = ( order2 < 0 ) ? (float)Math.Ceiling( order2 ) : (float)Math.Floor( order2 );
 
-            float order = (float)Math.Max( order1, order2 );
+            float order = Math.Max( order1, order2 );
 
             float newMinValue = (float)Math.Round( minValue / Math.Pow( 10.0, order ) );
             float newMaxValue = (int)( maxValue / Math.Pow( 10.0, order ) );
@@ -70,7 +70,7 @@ namespace ZALNETOR.Chart
             float order2 = (float)Math.Log10( Math.Abs( maxValue ) );
             order2 = ( order2 < 0 ) ? (float)Math.Ceiling( order2 ) : (float)Math.Floor( order2 );
 
-            float order = (float)Math.Max( order1, order2 );
+            float order = Math.Max( order1, order2 );
 
             float newMinValue = (float)Math.Round( minValue / Math.Pow( 10.0, order ) );
             float newMaxValue = (int)( maxValue / Math.Pow( 10.0, order ) );
@@ -87,7 +87,7 @@ namespace ZALNETOR.Chart
             minValue = (float)( newMinValue * Math.Pow( 10.0, order1 ) );
             maxValue = (float)( newMaxValue * Math.Pow( 10.0, order2 ) );
 
-            float minorOrder = (float)Math.Log10( (float)tickStep );
+            float minorOrder = (float)Math.Log10( tickStep );
 
             if ( minorOrder < 0 )
             {
