@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.Xml.Serialization;
 
 namespace ZALNETOR.Chart
 {
@@ -66,7 +65,7 @@ namespace ZALNETOR.Chart
 					{
 						string key = s.Split('=')[0];
 						string val = s.Split('=')[1];
-						this[key] = val.ToString();
+						this[key] = val;
 
 					}
 				}
@@ -85,7 +84,7 @@ namespace ZALNETOR.Chart
 					{
 						string key = s.Split('=')[0];
 						string val = s.Split('=')[1];
-						this[key] = val.ToString();
+						this[key] = val;
 					}
 					m_properties = value;
 				}
@@ -123,7 +122,7 @@ namespace ZALNETOR.Chart
 					{
 						if (chartType != ChartType.Spline && this.ChartType != ChartType.SplineArea)
 						{
-							this.BoundedRect = RelativeRectangle.ReIncludePoint(m_boundedRect, new PointF(34, 67), new PointF(chartPoints[0].XValue, chartPoints[0].yValues[0]), this);
+							this.BoundedRect = RelativeRectangle.ReIncludePoint(m_boundedRect, PointF.Empty, new PointF(chartPoints[0].XValue, chartPoints[0].yValues[0]), this);
 						}
 						else
 						{
