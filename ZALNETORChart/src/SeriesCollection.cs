@@ -126,8 +126,7 @@ namespace ZALNETOR.Chart
 		{
 			get
 			{
-				Series series = AddSeriesOnDemand(name);
-				return series;
+				return AddSeriesOnDemand(name);
 			}
 		}
 
@@ -194,8 +193,7 @@ namespace ZALNETOR.Chart
 				{
 					if (m_boundedRect.IsEmpty)
 					{
-						PointF tmp = m_boundedRect.Location;
-						if (tmp.IsEmpty)
+						if (m_boundedRect.Location.IsEmpty)
 						{ 
 							m_boundedRect = this[i].BoundedRect;
 							continue;
@@ -250,8 +248,7 @@ namespace ZALNETOR.Chart
 
 		private Series AddNewSeries(string name)
 		{
-			Series seria = new Series(this, name);
-			return AddNewSeries(seria);
+			return AddNewSeries(new Series(this, name));
 		}
 
 		private Series AddNewSeries(Series series)
