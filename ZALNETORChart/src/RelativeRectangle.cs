@@ -249,7 +249,7 @@ namespace ZALNETOR.Chart
 			{
 				for(int i = 0; i < series.ChartPoints.Count; i++)
 				{
-					ChartPoint CP = (ChartPoint)series.ChartPoints[i];
+					ChartPoint CP = series.ChartPoints[i];
 					if(CP.XValue > newMaxX)
 						newMaxX = CP.XValue;
 					if(CP.XValue < newMinX)
@@ -263,7 +263,7 @@ namespace ZALNETOR.Chart
 				newMinX =    0;
 				for(int i=0; i<series.ChartPoints.Count;i++)
 				{
-					ChartPoint CP = (ChartPoint)series.ChartPoints[i];
+					ChartPoint CP = series.ChartPoints[i];
 					if( CP.yValuesEmpty[0] > newMaxX)
 						newMaxX =   CP.yValuesEmpty[0];
 					if(  CP.yValuesEmpty[0]  < newMinX)
@@ -281,7 +281,7 @@ namespace ZALNETOR.Chart
 			{
 				for(int i = 0; i < series.ChartPoints.Count; i++)
 				{
-					ChartPoint CP = (ChartPoint)series.ChartPoints[i];
+					ChartPoint CP = series.ChartPoints[i];
 					if(CP.yValuesEmpty[0] > newMaxY)
 						newMaxY = CP.yValuesEmpty[0];
 					if(CP.yValuesEmpty[0] < newMinY)
@@ -299,7 +299,7 @@ namespace ZALNETOR.Chart
 			{
 				for(int i = 0; i < series.ChartPoints.Count; i++)
 				{
-					ChartPoint CP = (ChartPoint)series.ChartPoints[i];
+					ChartPoint CP = series.ChartPoints[i];
 					if(CP.XValue > newMaxY)
 						newMaxY = CP.XValue;
 					if(CP.XValue < newMinY)
