@@ -25,24 +25,24 @@ namespace ZALNETOR.Chart
 			{
 				Series series = context.Instance as Series;
 
-				SeriesPropertiesHolder strValue = series.PropertiesHolder;
+				SeriesPropertiesHolder properties = series.PropertiesHolder;
 				
 				string outStr = String.Empty;
 
 				bool FirstTime = true;
-				for( int index = 0; index < strValue.SupportedProperties.Length; index++ )
+				for( int index = 0; index < properties.SupportedProperties.Length; index++ )
 				{
-					string strIndex = strValue.SupportedProperties[index];
-					if( strValue[strIndex] != String.Empty && strValue[strIndex] != null )
+					string property = properties.SupportedProperties[index];
+					if( properties[property] != String.Empty && properties[property] != null )
 					{
 						if( FirstTime )
 						{
-							outStr += ( strIndex + "=" + strValue[strIndex] );
+							outStr += ( property + "=" + properties[property] );
 							FirstTime = false;
 						}
 						else
 						{
-							outStr += ( ";" + strIndex + "=" + strValue[strIndex] );
+							outStr += ( ";" + property + "=" + properties[property] );
 						}
 					}
 				}
@@ -64,20 +64,20 @@ namespace ZALNETOR.Chart
 			string strValue = String.Empty;
 
 			bool FirstTime = true;
-			foreach(string listValue in propertyValues.Keys)
+			foreach(string property in propertyValues.Keys)
 			{
-				if( propertyValues[listValue] != (object)String.Empty && propertyValues[listValue] != null)
+				if( propertyValues[property] != (object)String.Empty && propertyValues[property] != null)
 				{
 					if( FirstTime )
 					{
-						strValue += (listValue + "=" + propertyValues[listValue]);
+						strValue += (property + "=" + propertyValues[property]);
 						FirstTime = false;
-						properties[listValue] = propertyValues[listValue].ToString();
+						properties[property] = propertyValues[property].ToString();
 					}
 					else
 					{
-						strValue += (";" + listValue + "=" + propertyValues[listValue]);
-						properties[listValue] = propertyValues[listValue].ToString();
+						strValue += (";" + property + "=" + propertyValues[property]);
+						properties[property] = propertyValues[property].ToString();
 					}
 				}
 			}
@@ -96,8 +96,7 @@ namespace ZALNETOR.Chart
 				descriptors[index] = new SeriesAttributeDescriptor(properties.SupportedProperties[index], properties);
 			}
 
-			PropertyDescriptorCollection collection = new PropertyDescriptorCollection(descriptors);
-			return collection;
+			return new PropertyDescriptorCollection(descriptors);
 		}
 
 		protected class SeriesAttributeDescriptor : System.ComponentModel.TypeConverter.SimplePropertyDescriptor
