@@ -1,6 +1,4 @@
 using System.ComponentModel.Design.Serialization;
-using System.CodeDom;
-using System.Windows.Forms;
 
 namespace ZALNETOR.Chart
 {

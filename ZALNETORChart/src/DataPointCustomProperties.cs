@@ -1,7 +1,3 @@
-using System.Drawing;
-using System.Drawing.Design;
-using System.ComponentModel.Design;
-
 namespace ZALNETOR.Chart
 {
     /// <summary>

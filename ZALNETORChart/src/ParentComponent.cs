@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace ZALNETOR.Chart
 {
