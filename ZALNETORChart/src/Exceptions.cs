@@ -1,7 +1,7 @@
 namespace ZALNETOR.Chart
 {
 	/// <summary>
-	/// The exception that is thrown when series has no supported <see cref="AxisValueType"/> in its points.
+	/// The exception that is thrown when all the points of a series are empty.
 	/// </summary>
 	public class AllChartPointsIsEmptyException : BaseChartsException
 	{
