@@ -13,7 +13,7 @@ namespace ZALNETOR.Chart
 	{	
 		#region Members
 
-		private ZALNETORChart m_charts;
+		private ZALNETORChart m_chart;
 		private PrintDocument document;
 
 		#endregion
@@ -39,7 +39,7 @@ namespace ZALNETOR.Chart
 
 		internal Printer(ZALNETORChart chart)
 		{
-			m_charts = chart;
+			m_chart = chart;
 		}
 		#endregion
 
@@ -105,7 +105,7 @@ namespace ZALNETOR.Chart
 		private void document_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs args)
 		{
 			Graphics graphics = args.Graphics;
-			graphics.DrawImage(m_charts.Snapshot, 0, 0);
+			graphics.DrawImage(m_chart.Snapshot, 0, 0);
 		}
 		#endregion
 	}
