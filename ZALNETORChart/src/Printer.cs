@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -104,8 +103,7 @@ namespace ZALNETOR.Chart
 
 		private void document_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs args)
 		{
-			Graphics graphics = args.Graphics;
-			graphics.DrawImage(m_chart.Snapshot, 0, 0);
+			args.Graphics.DrawImage(m_chart.Snapshot, 0, 0);
 		}
 		#endregion
 	}
