@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 
 
 
@@ -368,11 +367,10 @@ namespace ZALNETOR.Chart
 		{
 			foreach (DictionaryEntry de in this.DrawArea.Chart.Series.SortedByTypeSeries)
 			{
-				ChartType chartType = (ChartType)de.Key;
-				ArrayList SeriesCollection = (ArrayList)de.Value;
-				for (int i = 0; i < SeriesCollection.Count; i++)
+				ArrayList seriesCollection = (ArrayList)de.Value;
+				for (int i = 0; i < seriesCollection.Count; i++)
 				{
-					Series serie = (Series)SeriesCollection[i];
+					Series serie = (Series)seriesCollection[i];
 					DrawSeriesChartPoints(g, serie);
 				}
 			}
@@ -385,7 +383,7 @@ namespace ZALNETOR.Chart
 			{
 				for (int i = points.Count - 1; i >= 0; i--)
 				{
-					if (!SplinePointAdd(points[i], validPoints))
+					if (!HasSameXValue(points[i], validPoints))
 					{
 						validPoints.Add(points[i]);
 					}
@@ -401,7 +399,7 @@ namespace ZALNETOR.Chart
 			return (ChartPoint[])validPoints.ToArray(typeof(ChartPoint));
 		}
 
-		private static bool SplinePointAdd(ChartPoint point, ArrayList points)
+		private static bool HasSameXValue(ChartPoint point, ArrayList points)
 		{
 			foreach (ChartPoint p in points)
 			{
@@ -419,8 +417,7 @@ namespace ZALNETOR.Chart
 			{
 				PointF screenPoint = PointF.Empty;
 				float serieValueX = (series.ChartType == ChartType.Bar) ? chartPoint.yValuesEmpty[0] : chartPoint.XValue;
-				float serieValueY = 0;
-				serieValueY = (series.ChartType == ChartType.Bar) ? chartPoint.XValue : chartPoint.yValuesEmpty[0];
+				float serieValueY = (series.ChartType == ChartType.Bar) ? chartPoint.XValue : chartPoint.yValuesEmpty[0];
 				if (series.ChartType == ChartType.SplineArea)
 				{
 					serieValueY = chartPoint.yValues[0];
@@ -695,12 +692,12 @@ namespace ZALNETOR.Chart
 				return;
 			if (serie.EmptyPointType == EmptyChartPointType.Zero)
 			{
-				bool x = true;
+				bool allEmpty = true;
 				foreach (ChartPoint point in serie.ChartPoints)
 				{
 					if (point.yValues == null || point.yValuesEmpty == null)
 					{
-						x = false;
+						allEmpty = false;
 						continue;
 					}
 					if (point.Empty)
@@ -708,10 +705,10 @@ namespace ZALNETOR.Chart
 					else
 					{
 						point.yValuesEmpty[0] = point.yValues[0];
-						x = false;
+						allEmpty = false;
 					}
 				}
-				if (x) throw new AllChartPointsIsEmptyException("Serie can not consist of empty points only");
+				if (allEmpty) throw new AllChartPointsIsEmptyException("Serie can not consist of empty points only");
 			}
 			else
 			{
