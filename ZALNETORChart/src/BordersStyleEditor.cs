@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 using System.Drawing.Design;
 
 namespace ZALNETOR.Chart

@@ -1,7 +1,5 @@
-using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Design;
-using System.Drawing.Drawing2D;
 
 namespace ZALNETOR.Chart
 {

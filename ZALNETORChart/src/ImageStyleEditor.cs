@@ -1,8 +1,5 @@
 using System.Drawing;
-using System.Windows.Forms;
 using System.ComponentModel;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 
 using System.Drawing.Design;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Xml.Schema;
 
 namespace ZALNETOR.Chart
 {
