@@ -18,7 +18,7 @@ namespace ZALNETOR.Chart
 		/// <summary>
 		/// The designer host, when there is one.
 		/// </summary>
-		internal IDesignerHost Provider;
+		internal IDesignerHost DesignerHost;
 
 		internal ListBox listSeries;
 		internal Button buttonAdd;
@@ -100,7 +100,7 @@ namespace ZALNETOR.Chart
 
 		internal void buttonAdd_Click(object sender, EventArgs e)
 		{
-			Series series = Provider != null ? (Series)Provider.CreateComponent(typeof(Series)) : new Series();
+			Series series = DesignerHost != null ? (Series)DesignerHost.CreateComponent(typeof(Series)) : new Series();
 			int number = Collection.Count + 1;
 			while (Collection.Contains("Series" + number))
 			{
@@ -119,9 +119,9 @@ namespace ZALNETOR.Chart
 				return;
 			}
 			Collection.Remove(series);
-			if (Provider != null)
+			if (DesignerHost != null)
 			{
-				Provider.DestroyComponent(series);
+				DesignerHost.DestroyComponent(series);
 			}
 			FillList();
 		}

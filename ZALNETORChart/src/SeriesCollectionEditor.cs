@@ -30,15 +30,15 @@ namespace ZALNETOR.Chart
 				}
 
 
-				FormSeriesCollectionEditor fae = new FormSeriesCollectionEditor();
+				FormSeriesCollectionEditor form = new FormSeriesCollectionEditor();
 
-				fae.SeriesObject = value;
+				form.SeriesObject = value;
 
-				fae.Provider = ((IDesignerHost)(provider.GetService(typeof(IDesignerHost))));
+				form.DesignerHost = ((IDesignerHost)(provider.GetService(typeof(IDesignerHost))));
 
-				IWindowsFormsEditorService wfes = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+				IWindowsFormsEditorService editorService = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
 				// Notice that ShowDialog is used here. This causes the editor form to have a modal window.
-				wfes.ShowDialog(fae);
+				editorService.ShowDialog(form);
 			}
 			catch
 			{
