@@ -29,17 +29,17 @@ namespace ZALNETOR.Chart
 					
 					foreach(DataRow r in fds.DataTable.Rows)
 					{
-						ChartPoint tempCp = (ChartPoint)Host.CreateComponent(typeof(ChartPoint));
+						ChartPoint point = (ChartPoint)Host.CreateComponent(typeof(ChartPoint));
 						
-						tempCp.xValue = r[0]!=DBNull.Value ? (float)r[0] : 0;
-						tempCp.yValues[0] = r[1]!=DBNull.Value ? (float)r[1] : 0;
+						point.xValue = r[0]!=DBNull.Value ? (float)r[0] : 0;
+						point.yValues[0] = r[1]!=DBNull.Value ? (float)r[1] : 0;
 
 						if(r[2] as string!= string.Empty)
 						{
-							tempCp.Label.Text = (r[2] as string);
+							point.Label.Text = (r[2] as string);
 						}
 						
-						ZALNETORChart.TempSeries.ChartPoints.Add(tempCp);
+						ZALNETORChart.TempSeries.ChartPoints.Add(point);
 					}
 				}
 				return value;
