@@ -260,8 +260,8 @@ namespace SamplesViewer
 		}
 		private void Opacity_ValueChanged(object sender, EventArgs e)
 		{
-			this.zalnetorChart["Back"].Borders.Opacity = (double)this.zalnetorLineStyleControl1.Opacity.Value;
-			this.zalnetorChart["Front"].Borders.Opacity = (double)this.zalnetorLineStyleControl1.Opacity.Value;
+			this.zalnetorChart["Back"].Borders.Opacity = this.zalnetorLineStyleControl1.Opacity.Value;
+			this.zalnetorChart["Front"].Borders.Opacity = this.zalnetorLineStyleControl1.Opacity.Value;
 		}
 		private void chbSemiTransparentColors_CheckedChanged(object sender, System.EventArgs e)
 		{

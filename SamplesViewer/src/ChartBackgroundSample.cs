@@ -147,12 +147,12 @@ namespace SamplesViewer
             zalnetorChart["Series1"].ChartPoints.AddXYValues(6, 11f);
 
             zalnetorChart["Series1"].Label.Text = "Label";
-            ((ZALNETOR.Chart.TickMarkLabel)zalnetorChart["Series1"].Label).TextColor = System.Drawing.Color.Black;
-            ((ZALNETOR.Chart.TickMarkLabel)zalnetorChart["Series1"].Label).Font = new System.Drawing.Font("Times New Roman", 25F);
-            ((ZALNETOR.Chart.TickMarkLabel)zalnetorChart["Series1"].ChartPoints[3].Label).TextAngle = 15;
+            zalnetorChart["Series1"].Label.TextColor = System.Drawing.Color.Black;
+            zalnetorChart["Series1"].Label.Font = new System.Drawing.Font("Times New Roman", 25F);
+            zalnetorChart["Series1"].ChartPoints[3].Label.TextAngle = 15;
             zalnetorChart["Series1"].ChartPoints[3].Label.Text = "Label angled on 15%";
-            ((ZALNETOR.Chart.TickMarkLabel)zalnetorChart["Series1"].ChartPoints[3].Label).Font = new System.Drawing.Font("Times New Roman", 15F, System.Drawing.FontStyle.Bold);
-            ((ZALNETOR.Chart.TickMarkLabel)zalnetorChart["Series1"].ChartPoints[3].Label).TextColor = System.Drawing.Color.Blue;
+            zalnetorChart["Series1"].ChartPoints[3].Label.Font = new System.Drawing.Font("Times New Roman", 15F, System.Drawing.FontStyle.Bold);
+            zalnetorChart["Series1"].ChartPoints[3].Label.TextColor = System.Drawing.Color.Blue;
 
             zalnetorChart["Series2"].ChartType = ZALNETOR.Chart.ChartType.Spline;
             zalnetorChart["Series2"].Color = System.Drawing.Color.Blue;

@@ -203,7 +203,7 @@ namespace SamplesViewer
 
 		private void Opacity_ValueChanged(object sender, System.EventArgs e)
 		{
-			selectedBorders.Opacity = (double)bStyle.Opacity.Value;
+			selectedBorders.Opacity = bStyle.Opacity.Value;
 		}
 
 		private void LineWidth_TextChanged(object sender, System.EventArgs e)
@@ -224,8 +224,7 @@ namespace SamplesViewer
 
 		private void cbElements_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int selectedIndex = this.cbElements.SelectedIndex;
-			switch (selectedIndex)
+			switch (this.cbElements.SelectedIndex)
 			{
 				case 0:
 					selectedBorders = zalnetorChart.Borders;

@@ -293,8 +293,8 @@ namespace SamplesViewer
 		}
 		private void Opacity_ValueChanged(object sender, EventArgs e)
 		{
-			zalnetorChart["Green"].Borders.Opacity = (double)this.zalnetorLineStyleControl1.Opacity.Value;
-			zalnetorChart["Blue"].Borders.Opacity = (double)this.zalnetorLineStyleControl1.Opacity.Value;
+			zalnetorChart["Green"].Borders.Opacity = this.zalnetorLineStyleControl1.Opacity.Value;
+			zalnetorChart["Blue"].Borders.Opacity = this.zalnetorLineStyleControl1.Opacity.Value;
 		}	
 		#endregion
 		#region Event handling and overwriten methods
