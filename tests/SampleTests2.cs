@@ -39,7 +39,7 @@ public class SampleTests2
 		using (ChartWorkAreaSample sample = new ChartWorkAreaSample())
 		{
 			Series series = sample.zalnetorChart["Series2"];
-			Field<ComboBox>(sample, "cbElements").SelectedIndex = 2;
+			Field<ComboBox>(sample, "cbColorStyles").SelectedIndex = 2;
 			Assert.Equal(50d, sample.zalnetorChart.WorkArea.Filling.Opacity);
 			Color half = Pixel(series, 11.5f, 7.5f);
 			Assert.True(half.B > 200 && half.R > 60 && half.R < 200, half.ToString());

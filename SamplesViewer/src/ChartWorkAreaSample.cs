@@ -13,7 +13,7 @@ namespace SamplesViewer
 	{
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.ComboBox cbElements;
+		private System.Windows.Forms.ComboBox cbColorStyles;
 		private SamplesViewer.Contols.ZALNETORFillingStyleControl fStyle;
 		private System.Windows.Forms.NumericUpDown numericUpDown1;
 		private static SampleInfo sampleInfo;
@@ -68,7 +68,7 @@ namespace SamplesViewer
 			this.label1 = new System.Windows.Forms.Label();
 			this.fStyle = new SamplesViewer.Contols.ZALNETORFillingStyleControl();
 			this.label2 = new System.Windows.Forms.Label();
-			this.cbElements = new System.Windows.Forms.ComboBox();
+			this.cbColorStyles = new System.Windows.Forms.ComboBox();
 			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
 			this.panelProperties.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.zalnetorChart)).BeginInit();
@@ -78,7 +78,7 @@ namespace SamplesViewer
 			// panelProperties
 			// 
 			this.panelProperties.Controls.Add(this.numericUpDown1);
-			this.panelProperties.Controls.Add(this.cbElements);
+			this.panelProperties.Controls.Add(this.cbColorStyles);
 			this.panelProperties.Controls.Add(this.label2);
 			this.panelProperties.Controls.Add(this.label1);
 			this.panelProperties.Controls.Add(this.fStyle);
@@ -172,18 +172,18 @@ namespace SamplesViewer
 			this.label2.TabIndex = 5;
 			this.label2.Text = "Colors Styles";
 			// 
-			// cbElements
+			// cbColorStyles
 			// 
-			this.cbElements.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbElements.Items.AddRange(new object[] {
+			this.cbColorStyles.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cbColorStyles.Items.AddRange(new object[] {
 															"Red Style",
 															"Green Style",
 															"Blue Style"});
-			this.cbElements.Location = new System.Drawing.Point(15, 40);
-			this.cbElements.Name = "cbElements";
-			this.cbElements.Size = new System.Drawing.Size(129, 21);
-			this.cbElements.TabIndex = 7;
-			this.cbElements.SelectedIndexChanged += new System.EventHandler(this.cbElements_SelectedIndexChanged);
+			this.cbColorStyles.Location = new System.Drawing.Point(15, 40);
+			this.cbColorStyles.Name = "cbColorStyles";
+			this.cbColorStyles.Size = new System.Drawing.Size(129, 21);
+			this.cbColorStyles.TabIndex = 7;
+			this.cbColorStyles.SelectedIndexChanged += new System.EventHandler(this.cbColorStyles_SelectedIndexChanged);
 			// 
 			// numericUpDown1
 			// 
@@ -252,7 +252,7 @@ namespace SamplesViewer
 			zalnetorChart.WorkArea.AxisY.MinorGrid.Visible = false;
 			zalnetorChart.EndUpdate();
 
-			cbElements.SelectedIndex = 1;
+			cbColorStyles.SelectedIndex = 1;
 			fStyle.Opacity.Value = 50;
 		}
 
@@ -319,9 +319,9 @@ namespace SamplesViewer
 
 		#endregion
 
-		private void cbElements_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cbColorStyles_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			switch(cbElements.SelectedIndex)
+			switch(cbColorStyles.SelectedIndex)
 			{
 				case 0:
 					fStyle.FirstColor.CurrentColor = Color.Red;
