@@ -62,7 +62,7 @@ public class SampleTests1
 			// the green column at x = 5 (height 4) stands left of x = 5 when side by side
 			Assert.NotEqual(Pixel(green, 4.75f, 2.3f), Pixel(green, 5.25f, 2.3f));
 
-			Field<CheckBox>(sample, "chbSideBySide_").Checked = false;
+			Field<CheckBox>(sample, "chbSideBySide").Checked = false;
 
 			Assert.Equal("False", green[ChartTypeProperties.SideBySideDrawing]);
 			Assert.Equal(Pixel(green, 4.75f, 2.3f), Pixel(green, 5.25f, 2.3f));

@@ -13,7 +13,7 @@ namespace SamplesViewer
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.CheckBox chbBlueEnabled;
 		private System.Windows.Forms.CheckBox chbGreenEnabled;
-		private System.Windows.Forms.CheckBox chbSideBySide_;
+		private System.Windows.Forms.CheckBox chbSideBySide;
 		private SamplesViewer.Contols.ZALNETORLineStyleControl zalnetorLineStyleControl1;
 		private System.Windows.Forms.CheckBox checkBox1;
 		#endregion	
@@ -63,7 +63,7 @@ namespace SamplesViewer
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.chbSideBySide_ = new System.Windows.Forms.CheckBox();
+            this.chbSideBySide = new System.Windows.Forms.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chbBlueEnabled = new System.Windows.Forms.CheckBox();
             this.chbGreenEnabled = new System.Windows.Forms.CheckBox();
@@ -78,7 +78,7 @@ namespace SamplesViewer
             this.panelProperties.Controls.Add(this.checkBox1);
             this.panelProperties.Controls.Add(this.zalnetorLineStyleControl1);
             this.panelProperties.Controls.Add(this.groupBox1);
-            this.panelProperties.Controls.Add(this.chbSideBySide_);
+            this.panelProperties.Controls.Add(this.chbSideBySide);
             this.panelProperties.Location = new System.Drawing.Point(385, 0);
             this.panelProperties.Name = "panelProperties";
             this.panelProperties.Size = new System.Drawing.Size(230, 420);
@@ -123,14 +123,14 @@ namespace SamplesViewer
             this.zalnetorChart.WorkArea.Style3D.SmoothMode = ZALNETOR.Chart.SmoothMode.None;
             this.zalnetorChart.WorkArea.Style3D.TranslateXYZ = new float[3] { ((float)(0)), ((float)(0)), ((float)(0))};
             // 
-            // chbSideBySide_
+            // chbSideBySide
             // 
-            this.chbSideBySide_.Location = new System.Drawing.Point(15, 35);
-            this.chbSideBySide_.Name = "chbSideBySide_";
-            this.chbSideBySide_.Size = new System.Drawing.Size(180, 24);
-            this.chbSideBySide_.TabIndex = 8;
-            this.chbSideBySide_.Text = "Side-by-Side Drawing";
-            this.chbSideBySide_.CheckedChanged += new System.EventHandler(this.chbSideBySide__CheckedChanged);
+            this.chbSideBySide.Location = new System.Drawing.Point(15, 35);
+            this.chbSideBySide.Name = "chbSideBySide";
+            this.chbSideBySide.Size = new System.Drawing.Size(180, 24);
+            this.chbSideBySide.TabIndex = 8;
+            this.chbSideBySide.Text = "Side-by-Side Drawing";
+            this.chbSideBySide.CheckedChanged += new System.EventHandler(this.chbSideBySide_CheckedChanged);
             // 
             // groupBox1
             // 
@@ -256,7 +256,7 @@ namespace SamplesViewer
 			zalnetorChart["Blue"][ChartTypeProperties.SideBySideDrawing] = "true";
 			zalnetorChart.EndUpdate();
 			
-			chbSideBySide_.Checked = Convert.ToBoolean(zalnetorChart["Green"][ChartTypeProperties.SideBySideDrawing]);
+			chbSideBySide.Checked = Convert.ToBoolean(zalnetorChart["Green"][ChartTypeProperties.SideBySideDrawing]);
 			chbGreenEnabled.Checked = zalnetorChart["Green"].IsVisible;
 			chbBlueEnabled.Checked = zalnetorChart["Blue"].IsVisible;
 
@@ -302,11 +302,11 @@ namespace SamplesViewer
 		{
 			zalnetorChart["Green"].IsVisible = chbGreenEnabled.Checked;
 		}
-		private void chbSideBySide__CheckedChanged(object sender, System.EventArgs e)
+		private void chbSideBySide_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// turn this flag ON for both 'Blue' and 'Green' chart series,since they overlap.
-			zalnetorChart["Green"][ChartTypeProperties.SideBySideDrawing] = chbSideBySide_.Checked.ToString();
-			zalnetorChart["Blue"][ChartTypeProperties.SideBySideDrawing] = chbSideBySide_.Checked.ToString();
+			zalnetorChart["Green"][ChartTypeProperties.SideBySideDrawing] = chbSideBySide.Checked.ToString();
+			zalnetorChart["Blue"][ChartTypeProperties.SideBySideDrawing] = chbSideBySide.Checked.ToString();
 		}
 		private void chbBlueEnabled_CheckedChanged(object sender, System.EventArgs e)
 		{
