@@ -219,15 +219,15 @@ namespace SamplesViewer
 
 			zalnetorChart.EndUpdate();
 
-			foreach(SmoothingMode res in Enum.GetValues(typeof(SmoothingMode)))
+			foreach(SmoothingMode mode in Enum.GetValues(typeof(SmoothingMode)))
 			{
-				if (res != SmoothingMode.Invalid)
-					cbGraphics.Items.Add(res);
+				if (mode != SmoothingMode.Invalid)
+					cbGraphics.Items.Add(mode);
 			}
 
-			foreach(TextRenderingHint res in Enum.GetValues(typeof(TextRenderingHint)))
+			foreach(TextRenderingHint hint in Enum.GetValues(typeof(TextRenderingHint)))
 			{
-				cbText.Items.Add(res);
+				cbText.Items.Add(hint);
 			}
 
 			cbGraphics.SelectedIndex = cbGraphics.Items.IndexOf(zalnetorChart.GraphicsSmoothingMode);
