@@ -1,10 +1,3 @@
-using System;
-using System.Drawing;
-using System.ComponentModel;
-using System.Windows.Forms;
-using ZALNETOR.Chart;
-using SamplesViewerEngine;
-
 namespace SamplesViewer
 {
 	/// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using System.Windows.Forms;
 using ZALNETOR.Chart;
-using SamplesViewerEngine;
 
 namespace SamplesViewer
 {

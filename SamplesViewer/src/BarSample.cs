@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.ComponentModel;
-using System.Windows.Forms;
 using ZALNETOR.Chart;
 
 namespace SamplesViewer

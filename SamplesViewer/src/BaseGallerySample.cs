@@ -1,9 +1,4 @@
-using System.Drawing;
 using System.ComponentModel;
-using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Data.OleDb;
-using ZALNETOR.Chart;
 using SamplesViewerEngine;
 
 namespace SamplesViewer

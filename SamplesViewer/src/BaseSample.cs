@@ -1,9 +1,3 @@
-using System;
-using System.Drawing;
-using System.ComponentModel;
-using System.Windows.Forms;
-using System.Resources;
-using ZALNETOR.Chart;
 using SamplesViewerEngine;
 
 namespace SamplesViewer

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
-using SamplesViewerEngine;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.Drawing.Text;
 
 namespace SamplesViewer

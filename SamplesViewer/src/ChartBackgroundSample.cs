@@ -1,8 +1,5 @@
 using System;
 using System.Drawing;
-using System.ComponentModel;
-using System.Windows.Forms;
-using System.Resources;
 
 namespace SamplesViewer
 {

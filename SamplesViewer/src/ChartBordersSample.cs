@@ -1,11 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using System.Windows.Forms;
 using ZALNETOR.Chart;
 using SamplesViewerEngine;
-using SamplesViewer.Contols;
 
 namespace SamplesViewer
 {

@@ -1,10 +1,6 @@
-using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 
 using ZALNETOR.Chart;
-using SamplesViewer.Contols;
 using SamplesViewerEngine;
 
 namespace SamplesViewer
