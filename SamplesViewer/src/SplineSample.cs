@@ -220,17 +220,17 @@ namespace SamplesViewer
 		private void RandomGeneration()
 		{
 			zalnetorChart.BeginUpdate();
-			Random rrr=new Random();
-			zalnetorChart["Spline"].ChartPoints[0].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[1].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[2].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[3].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[4].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[5].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[6].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[7].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[8].YValues[0]=rrr.Next(0,10);
-			zalnetorChart["Spline"].ChartPoints[9].YValues[0]=rrr.Next(0,10);
+			Random random=new Random();
+			zalnetorChart["Spline"].ChartPoints[0].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[1].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[2].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[3].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[4].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[5].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[6].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[7].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[8].YValues[0]=random.Next(0,10);
+			zalnetorChart["Spline"].ChartPoints[9].YValues[0]=random.Next(0,10);
 			zalnetorChart.EndUpdate();
 		}
 
