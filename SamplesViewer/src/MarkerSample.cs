@@ -272,15 +272,15 @@ namespace SamplesViewer
 			zalnetorChart["Series2"].ChartPoints.AddXYValues(4, new float[] { 6 });
 			zalnetorChart["Series2"].ChartPoints.AddXYValues(3, new float[] { 7 });
 
-            foreach (ZALNETOR.Chart.ChartPoint Point in zalnetorChart["Series1"].ChartPoints)
+            foreach (ZALNETOR.Chart.ChartPoint point in zalnetorChart["Series1"].ChartPoints)
 			{
-				Point.Marker.Visible = true;
-				Point.Marker.Type = MarkerType.Circle;
+				point.Marker.Visible = true;
+				point.Marker.Type = MarkerType.Circle;
 			}
-			foreach (ZALNETOR.Chart.ChartPoint Point in zalnetorChart["Series2"].ChartPoints)
+			foreach (ZALNETOR.Chart.ChartPoint point in zalnetorChart["Series2"].ChartPoints)
 			{
-				Point.Marker.Visible = true;
-				Point.Marker.Type = MarkerType.Circle;
+				point.Marker.Visible = true;
+				point.Marker.Type = MarkerType.Circle;
 			}
 			//Current Point style
 			zalnetorChart["Series1"].ChartPoints[0].Marker.Type = MarkerType.Star;
@@ -303,13 +303,13 @@ namespace SamplesViewer
 
 			zalnetorChart.EndUpdate();
 
-			foreach(MarkerType Type in Enum.GetValues(typeof(MarkerType)))
+			foreach(MarkerType type in Enum.GetValues(typeof(MarkerType)))
 			{
-				if(Type != MarkerType.Image)
+				if(type != MarkerType.Image)
 				{
 					//pictures in demo doesn't exist
-					cbType1.Items.Add(Type);
-					cbType2.Items.Add(Type);
+					cbType1.Items.Add(type);
+					cbType2.Items.Add(type);
 				}
 			}
 			cbType1.SelectedIndex = 1;

@@ -229,9 +229,9 @@ namespace SamplesViewer
         void InitializeControls()
         {
             SignOnEvents();
-            foreach (TickMarkStyle stateStyle in Enum.GetValues(typeof(TickMarkStyle)))
+            foreach (TickMarkStyle style in Enum.GetValues(typeof(TickMarkStyle)))
             {
-                comboBoxStyle.Items.Add(stateStyle);
+                comboBoxStyle.Items.Add(style);
             }
         }
 
