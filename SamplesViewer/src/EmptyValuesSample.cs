@@ -334,7 +334,7 @@ namespace SamplesViewer
 
 		private void Opacity_ValueChanged(object sender, EventArgs e)
 		{
-			zalnetorChart["Series1"].EmptyPointStyle.Opacity = (double)zalnetorLineStyleControl.Opacity.Value;
+			zalnetorChart["Series1"].EmptyPointStyle.Opacity = zalnetorLineStyleControl.Opacity.Value;
 		}
 
 		private void comboBoxChartType_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -299,8 +299,8 @@ namespace SamplesViewer
 
 		private void Opacity_ValueChanged(object sender, System.EventArgs e)
 		{
-			zalnetorChart["Darker"].Borders.Opacity = (double)zalnetorLineStyleControl1.Opacity.Value;
-			zalnetorChart["Light"].Borders.Opacity = (double)zalnetorLineStyleControl1.Opacity.Value;
+			zalnetorChart["Darker"].Borders.Opacity = zalnetorLineStyleControl1.Opacity.Value;
+			zalnetorChart["Light"].Borders.Opacity = zalnetorLineStyleControl1.Opacity.Value;
 		}
 
 		private void numericUpDown1_ValueChanged(object sender, System.EventArgs e)

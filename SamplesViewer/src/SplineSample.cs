@@ -201,7 +201,7 @@ namespace SamplesViewer
 
 		private void Opacity_ValueChanged(object sender, System.EventArgs e)
 		{
-			zalnetorChart["Spline"].Borders.Opacity=(double)zalnetorLineStyleControl1.Opacity.Value;
+			zalnetorChart["Spline"].Borders.Opacity=zalnetorLineStyleControl1.Opacity.Value;
 		}
 		#endregion
 

@@ -303,7 +303,7 @@ namespace SamplesViewer
 
         void Opacity_ValueChanged(object sender, EventArgs e)
         {
-            this.zalnetorChart.WorkArea.AxisX.MinorTick.Borders.Opacity = (double)zalnetorLineStyleControl1.Opacity.Value;
+            this.zalnetorChart.WorkArea.AxisX.MinorTick.Borders.Opacity = zalnetorLineStyleControl1.Opacity.Value;
         }
 
 
