@@ -14,7 +14,7 @@ namespace SamplesViewer.Contols
         {
             get
             {
-                return (DashStyle)System.Enum.Parse(typeof(DashStyle), this.SelectedItem.ToString());
+                return (DashStyle)this.SelectedItem;
             }
             set
             {
