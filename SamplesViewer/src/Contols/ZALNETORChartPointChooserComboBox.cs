@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ZALNETOR.Chart;
-using SamplesViewerEngine;
-
 namespace SamplesViewer.Contols
 {
     /// <summary>

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZALNETOR.Chart;
-
 namespace SamplesViewer.Contols
 {
 	public class ZALNETORShadowStyleControl : System.Windows.Forms.UserControl
