@@ -1,3 +1,4 @@
+using Logic3D;
 using System.Collections;
 
 namespace ZALNETOR.Chart
